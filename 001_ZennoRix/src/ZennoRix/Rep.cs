@@ -1,0 +1,15 @@
+using System.Drawing;
+
+namespace ZennoRix
+{
+    class Rep
+    {
+        /// <summary>
+        /// Shared line colours and widths for report drawing; both widths are currently equal.
+        /// </summary>
+        public static Color Line_Color_1 = Color.Fuchsia;
+        public static Color Line_Color_2 = Color.DimGray;
+        public static float Line_Width_1 = 1.0f;
+        public static float Line_Width_2 = 1.0f;
+    }
+}
