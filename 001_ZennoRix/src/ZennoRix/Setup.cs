@@ -6,8 +6,7 @@ using Torlavan;
 using Cyrovan;
 
 using CALMENO;
-using CONST = ZennoRix.Stu.CONST;
-using ZennoRix.Stu;
+using CONST = ZennoRix.CONST;
 
 namespace ZennoRix
 {

@@ -5,13 +5,13 @@ using System.Text.RegularExpressions;
 
 namespace Torlavan
 {
-    public class Ini
+    public static class Ini
     {
         /// <summary>
         /// The ASCII single quote becomes a full-width one, so the text cannot close a
         /// single-quoted SQL literal. Trimming happens after the replacement.
         /// </summary>
-        public static string left(string str)
+        public static string left(this string str)
         {
             str=str.Replace("'","＇");
             str = str.Trim();

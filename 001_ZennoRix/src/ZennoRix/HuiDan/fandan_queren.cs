@@ -198,7 +198,7 @@ namespace ZennoRix.HuiDan
             this.ord_QsName = new TextBoxStr();
             this.label2 = new Label();
             this.groupBoxStr1 = new GroupBoxStr();
-            this.Grid.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.Grid).BeginInit();
             this.panel1.SuspendLayout();
             this.groupBoxStr1.SuspendLayout();
             base.SuspendLayout();
@@ -270,7 +270,7 @@ namespace ZennoRix.HuiDan
             base.Name = "fandan_queren";
             this.Text = "客户返单确认";
             base.Load += new EventHandler(this.fandan_queren_Load);
-            this.Grid.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.Grid).EndInit();
             this.panel1.ResumeLayout(false);
             this.groupBoxStr1.ResumeLayout(false);
             this.groupBoxStr1.PerformLayout();

@@ -1,9 +1,7 @@
 namespace ZennoRix.HuoKuan
 {
     using CALMENO;
-    using DataOpration;
     using Cyrovan;
-    using ZennoRix.Ord;
     using Torlavan;
     using System;
     using System.ComponentModel;

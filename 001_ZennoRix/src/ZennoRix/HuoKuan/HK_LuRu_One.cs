@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Torlavan;
 using Cyrovan;
 using CALMENO;
-using ZennoRix.Function;
 
 namespace ZennoRix.HuoKuan
 {

@@ -7,7 +7,6 @@ using System.Data.OleDb;
 using CALMENO;
 using Cyrovan;
 using Torlavan;
-using Torlavan.Sql;
 namespace ZennoRix.JieSuan
 {
     /// <summary>

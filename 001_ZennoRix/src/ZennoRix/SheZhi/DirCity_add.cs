@@ -1,6 +1,5 @@
 using CALMENO;
 using Cyrovan;
-using ZennoRix.Function;
 using Torlavan;
 using System;
 using System.ComponentModel;
@@ -185,7 +184,7 @@ namespace ZennoRix.SheZhi
             this.Grid.Columns[3].Name = "city_id";
             this.Grid.Columns[3].DataPropertyName = "city_id";
             this.Grid.Columns[3].Visible = false;
-            City city = new City();
+            CALMENO.City city = new CALMENO.City();
             this.select_pro.DataSource = city.Get_ProvinceSelect();
             this.select_pro.DisplayMember = "city_province";
             this.select_pro.ValueMember = "city_province";

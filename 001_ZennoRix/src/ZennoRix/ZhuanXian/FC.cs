@@ -73,7 +73,7 @@ namespace ZennoRix.ZhuanXian
                 // The load number is read from the single selected row; a null cell here would
                 // throw on ToString.
                 string load_sn = Grid.SelectedRows[0].Cells["装车单号"].Value.ToString();
-                Form frm = new FC_HS_check(load_sn);
+                Form frm = Next(load_sn);
                 // The checking form takes this form's MDI parent before this form closes and
                 // disposes.
                 frm.MdiParent = this.MdiParent;
@@ -86,6 +86,12 @@ namespace ZennoRix.ZhuanXian
                 // Shown when no row is selected; the form stays open whichever button is pressed.
                 MessageBox.Show("请选择一条数据！", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             }
+        }
+
+        /// <summary>The form 下一步 opens for the picked load.</summary>
+        protected virtual Form Next(string load_sn)
+        {
+            return new FC_HS_check(load_sn);
         }
 
         private System.ComponentModel.IContainer components = null;

@@ -278,7 +278,7 @@ namespace ZennoRix.ZhuanXian
             this.A_date = new DateTimePicker();
             this.button_select = new ButtonStr();
             this.toolTip1 = new ToolTip(this.components);
-            this.Grid.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.Grid).BeginInit();
             this.group_select.SuspendLayout();
             base.SuspendLayout();
             this.Grid.AllowUserToAddRows = false;
@@ -377,7 +377,7 @@ namespace ZennoRix.ZhuanXian
             base.Name = "Loads_List";
             this.Text = "专线发车历史查询";
             base.Load += new EventHandler(this.Loads_List_Load);
-            this.Grid.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.Grid).EndInit();
             this.group_select.ResumeLayout(false);
             this.group_select.PerformLayout();
             base.ResumeLayout(false);

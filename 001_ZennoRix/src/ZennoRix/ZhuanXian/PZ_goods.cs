@@ -98,10 +98,9 @@ namespace ZennoRix.ZhuanXian
             Grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             Grid.MultiSelect = false;
             Grid.RowHeadersWidth = 20;
-            CALMENO.ZhuanXian bll = new CALMENO.ZhuanXian();
             // Only the current company's orders waiting to be loaded are listed. DT is kept for
             // the search, which works on it directly.
-            DT = bll.Get_PZ_goods(CONST.User_ComId);
+            DT = Get_Goods();
             Grid.DataSource = DT;
 
             // The hidden ord_id column carries the order id that the save loop reads for each
@@ -238,6 +237,20 @@ namespace ZennoRix.ZhuanXian
             select_name.DisplayMember = "text";
             select_name.ValueMember = "value";
 
+        }
+
+        /// <summary>The orders offered for loading.</summary>
+        protected virtual DataTable Get_Goods()
+        {
+            return new CALMENO.ZhuanXian().Get_PZ_goods(CONST.User_ComId);
+        }
+
+        /// <summary>Shows these orders for loading; ticks and totals start again.</summary>
+        protected void Set_Goods(DataTable dt)
+        {
+            DT = dt;
+            Grid.DataSource = DT;
+            fd_ord.Text = fd_num.Text = fd_wt.Text = fd_vol.Text = fd_chunRmb.Text = "0";
         }
 
         private void select_com_SelectedValueChanged(object sender, EventArgs e)
@@ -534,7 +547,7 @@ namespace ZennoRix.ZhuanXian
 
         }
 
-        private comboBoxStr select_com;
+        internal comboBoxStr select_com;
         private comboBoxStr select_sub;
         private Label lable1;
         private ButtonStr buttonStr1;
@@ -565,7 +578,7 @@ namespace ZennoRix.ZhuanXian
         private TextBoxStr select_value;
         private comboBoxStr select_name;
         private ButtonStr button_select;
-        private DataGridViewStr Grid;
+        internal DataGridViewStr Grid;
         private LableStar label_onecom;
         private IContainer components = null;
 
