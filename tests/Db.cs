@@ -15,6 +15,12 @@ namespace ZennoRix.Tests
             return dir;
         }
 
+        /// <summary>The first-run setup done, as a user's database is after it.</summary>
+        public static void SetupDone()
+        {
+            Torlavan.DB.ExecuteNonQuery_ole("update SystemInfo set sys_value = 'No' where sys_key = 'OneSetup'");
+        }
+
         public static void Drop(string dir)
         {
             try { Directory.Delete(dir, true); } catch (IOException) { }

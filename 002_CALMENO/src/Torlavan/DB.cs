@@ -11,14 +11,21 @@ namespace Torlavan
     /// </summary>
     public class DB
     {
+        // Read once: under Mono, the first web-service call swaps the configuration system, after
+        // which the program's connection strings can no longer be read.
         private static DbProviderFactory factory;
+        private static string connectionString;
 
         private static DbCommand Command(string sql, object[] values)
         {
-            ConnectionStringSettings cs = ConfigurationManager.ConnectionStrings["main"];
-            if (factory == null) factory = DbProviderFactories.GetFactory(cs.ProviderName);
+            if (factory == null)
+            {
+                ConnectionStringSettings cs = ConfigurationManager.ConnectionStrings["main"];
+                connectionString = cs.ConnectionString;
+                factory = DbProviderFactories.GetFactory(cs.ProviderName);
+            }
             DbConnection conn = factory.CreateConnection();
-            conn.ConnectionString = cs.ConnectionString;
+            conn.ConnectionString = connectionString;
             DbCommand cmd = conn.CreateCommand();
             cmd.CommandText = sql;
             foreach (object value in values)
