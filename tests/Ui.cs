@@ -11,6 +11,9 @@ namespace ZennoRix.Tests
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
+        /// <summary>The file name the next file dialog is given (then Save or Open is pressed).</summary>
+        public static string FileName;
+
         /// <summary>What the message boxes of the last Run said.</summary>
         public static List<string> Said = new List<string>();
 
@@ -24,6 +27,7 @@ namespace ZennoRix.Tests
             {
                 foreach (Form f in new ArrayList(Application.OpenForms))
                 {
+                    if (f.GetType().Name == "DialogForm" && f.Visible && FileName != null) Choose(f);
                     if (f.GetType().Name != "MessageBoxForm" || !f.Visible || f.DialogResult != DialogResult.None) continue;
                     said.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
                     f.DialogResult = queue.Count > 0 ? queue.Dequeue() : DialogResult.Yes;
@@ -34,6 +38,19 @@ namespace ZennoRix.Tests
             catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
             finally { timer.Dispose(); }
             return said;
+        }
+
+        private static void Choose(Form dialog)
+        {
+            Control name = null, ok = null;
+            foreach (Control c in dialog.Controls)
+            {
+                if (c.GetType() == typeof(ComboBox)) name = c;
+                if (c is Button && (c.Text == "Save" || c.Text == "Open")) ok = c;
+            }
+            name.Text = FileName;
+            FileName = null;
+            ((Button)ok).PerformClick();
         }
 
         /// <summary>Clicks: runs the form's handler as its control would.</summary>

@@ -1,0 +1,110 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using Torlavan;
+using Xunit;
+
+namespace ZennoRix.Tests
+{
+    /// <summary>Order entry, received orders, waybill printing and settlement, from Main's menus.</summary>
+    public class OrderTests : IDisposable
+    {
+        private readonly string dir = Db.Fresh();
+        private readonly Main main;
+
+        public OrderTests()
+        {
+            Db.SetupDone();
+            main = LoginTests.LogIn("admin", "admin");
+        }
+
+        public void Dispose() { Ui.CloseAll(); Db.Drop(dir); }
+
+        /// <summary>Enters an order through 录入托单 as a user types it; returns the form.</summary>
+        public static Form Enter(Main main, string shipper, string city, params object[][] goods)
+        {
+            Ui.Click(main, "录入托单ToolStripMenuItem_Click");
+            Form f = Ui.Open("tuodan_add");
+            Ui.Set(f, "cli_nameF", shipper);
+            Ui.Set(f, "cli_companyF", shipper + "公司");
+            Ui.Set(f, "cli_telF", "0371-1");
+            Ui.Set(f, "cli_nameD", "收货人");
+            Ui.Get<ComboBox>(f, "ord_province").SelectedValue = "河南";
+            Ui.Get<ComboBox>(f, "ord_city").SelectedValue = city;
+            foreach (object[] g in goods) Ui.Get<DataTable>(f, "goods").Rows.Add(g);
+            Ui.Set(f, "ord_nowRmb", "20");
+            Ui.Set(f, "ord_HKRmb", "1000");
+            return f;
+        }
+
+        public static void EnterAndSave(Main main, string shipper, string city, params object[][] goods)
+        {
+            Form f = Enter(main, shipper, city, goods);
+            Assert.StartsWith("保存成功", Assert.Single(Ui.Click(f, "button_Save_Click")));
+            f.Dispose();
+        }
+
+        [Fact]
+        public void EnterNewOrders()
+        {
+            Form f = Enter(main, "", "郑州", new object[] { "电视", "纸箱", 2.0, 30.0, 0.5, 100.0 });
+            Assert.Equal(new[] { "请输入发货人姓名！" }, Ui.Click(f, "button_Save_Click"));
+            Ui.Set(f, "cli_nameF", "张三");
+            Ui.Set(f, "cli_companyF", "张三公司");
+            Ui.Get<DataTable>(f, "goods").Rows.Add("冰箱", "木箱", 1.0, 50.0, 1.0, 80.0);
+            string said = Assert.Single(Ui.Click(f, "button_Save_Click"));
+            Assert.StartsWith("保存成功！托单号：ZG01", said);
+            f.Dispose();
+            EnterAndSave(main, "张三", "郑州", new object[] { "衣服", "包", 3.0, 9.0, 0.2, 40.0 });
+
+            DataTable orders = DB.ExecuteDataTable_ole("select * from i_order order by ord_id");
+            Assert.Equal(2, orders.Rows.Count);
+            DataRow o = orders.Rows[0];
+            Assert.Equal("电视,冰箱", o["ord_nameSum"]);
+            Assert.Equal(3.0, o["ord_numSum"]);
+            Assert.Equal(180.0, o["ord_yunRmb"]);
+            Assert.Equal(160.0, o["ord_oweRmb"]);
+            Assert.Equal(10.0, o["ord_HKsxfRmb"]);
+            Assert.Equal(Fun(o["ord_cityId"]), Convert.ToInt32(DB.ExecuteScalar_ole("select city_id from city where city_name = '郑州'")));
+            Assert.Equal(DateTime.Today, ((DateTime)o["ord_addtime"]).Date);
+            Assert.Equal(2, DB.ExecuteScalar_ole("select count(*) from Client"));
+            Assert.Equal(o["ord_cliId_F"], orders.Rows[1]["ord_cliId_F"]);
+            Assert.Equal(3, DB.ExecuteScalar_ole("select count(*) from ord_allgoo"));
+            Assert.Equal(160.0, DB.ExecuteScalar_ole("select oac_oweRmb from ord_acc where oac_ordId = ?", o["ord_id"]));
+            Assert.Equal(1000.0, DB.ExecuteScalar_ole("select oac_HKDRmb from ord_acc where oac_ordId = ?", o["ord_id"]));
+        }
+
+        private static int Fun(object o) { return Convert.ToInt32(o); }
+
+        [Fact]
+        public void FindExportOpenAndChangeAReceivedOrder()
+        {
+            EnterAndSave(main, "张三", "郑州", new object[] { "电视", "纸箱", 2.0, 30.0, 0.5, 100.0 });
+            EnterAndSave(main, "李四", "郑州", new object[] { "书", "纸箱", 1.0, 5.0, 0.1, 50.0 });
+            Ui.Click(main, "收货记录ToolStripMenuItem_Click");
+            Form list = Ui.Open("tuodan_list");
+            DataGridView grid = Ui.Get<DataGridView>(list, "Grid");
+            Assert.Equal(2, grid.Rows.Count);
+            Ui.Get<ComboBox>(list, "Select_Name").SelectedValue = "ClientF.cli_company";
+            Ui.Set(list, "Select_Value", "张三");
+            Ui.Click(list, "buttonStr1_Click");
+            Assert.Equal(1, grid.Rows.Count);
+            string xls = Ui.FileName = Path.Combine(dir, "orders.xls");
+            Assert.Equal(new[] { "保存完毕！" }, Ui.Click(list, "buttonStr1_Click_1"));
+            Assert.Equal("张三", Xls.Cell(xls, 1, 12));
+
+            grid.Rows[0].Selected = true;
+            Ui.Click(list, "button_show_Click");
+            Form f = Ui.Open("tuodan_add");
+            Ui.Run(() => f.Show());
+            Assert.Equal("张三", Ui.Get<Control>(f, "cli_nameF").Text);
+            Assert.Equal("郑州", Ui.Get<ComboBox>(f, "ord_city").SelectedValue);
+            Ui.Set(f, "ord_shRmb", "15");
+            Ui.Click(f, "button_Save_Click");
+            Assert.Equal(115.0, DB.ExecuteScalar_ole("select ord_yunRmb from i_order where ord_id = 1"));
+            Assert.Equal(95.0, DB.ExecuteScalar_ole("select oac_oweRmb from ord_acc order by oac_ordId limit 1"));
+            Assert.Equal(1, DB.ExecuteScalar_ole("select count(*) from ord_allgoo where ago_ordid = 1"));
+        }
+    }
+}
