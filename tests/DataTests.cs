@@ -55,5 +55,23 @@ namespace ZennoRix.Tests
             Assert.Equal("已更新", b.Get_BudingDT().Rows[0]["menu_ifdel"]);
             DB.ExecuteNonQuery_ole("update i_order set Ord_HdSdTime = Now(), ord_QsUserId = 1");
         }
+    
+        [Fact]
+        public void AccessSqlRunsOnTheStandIn()
+        {
+            DateTime day = DateTime.Today.AddHours(14.5);
+            DB.ExecuteNonQuery_ole("insert into Client (cli_name, cli_company) values ('甲', 'A公司')");
+            foreach (string t in new[] { day.ToString(), day.AddHours(1).ToString(), day.AddMonths(-1).ToString() })
+                DB.ExecuteNonQuery_ole("insert into i_order (ord_cliId_F, ord_comId, ord_addtime, ord_wtSum, ord_yunRmb) values (1, 1, '" + t + "', 1500, 10)");
+            DataTable d = new CALMENO.Report().Get_OrdDay(day.ToShortDateString(), day.ToShortDateString(), 1);
+            Assert.Equal(day.ToString("yyyy-MM-dd"), Assert.Single(d.Select())["rep_date"]);
+            Assert.Equal(2, d.Rows[0]["rep_count"]);
+            Assert.Equal(3.0, d.Rows[0]["rep_wtSum"]);
+            DataTable m = new CALMENO.Report().Get_OrdMonth(day.AddMonths(-1).ToShortDateString(), day.ToShortDateString(), 1);
+            Assert.Equal(new object[] { day.AddMonths(-1).Year + "-" + day.AddMonths(-1).Month, day.Year + "-" + day.Month }, new[] { m.Rows[0]["rep_date"], m.Rows[1]["rep_date"] });
+            Assert.Equal("A公司", new KeHu().Get_ZhongYaoKeHu_Name(1).Rows[1]["cli_company"]);
+            Assert.Equal("【北京】北京", new CALMENO.SheZhi().Get_Com_list().Rows[0]["pro_city"]);
+            Assert.Equal(1, DB.ExecuteScalar_ole("select count(*) from UserInfo where User_UID = 'ADMIN'"));
+        }
     }
 }

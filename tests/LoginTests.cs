@@ -14,7 +14,7 @@ namespace ZennoRix.Tests
 
         public void Dispose() { Ui.CloseAll(); Db.Drop(dir); }
 
-        public static Main LogIn(string uid, string pwd)
+        internal static Main LogIn(string uid, string pwd)
         {
             Login login = new Login();
             login.Show();

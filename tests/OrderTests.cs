@@ -22,7 +22,7 @@ namespace ZennoRix.Tests
         public void Dispose() { Ui.CloseAll(); Db.Drop(dir); }
 
         /// <summary>Enters an order through 录入托单 as a user types it; returns the form.</summary>
-        public static Form Enter(Main main, string shipper, string city, params object[][] goods)
+        internal static Form Enter(Main main, string shipper, string city, params object[][] goods)
         {
             Ui.Click(main, "录入托单ToolStripMenuItem_Click");
             Form f = Ui.Open("tuodan_add");
@@ -38,7 +38,7 @@ namespace ZennoRix.Tests
             return f;
         }
 
-        public static void EnterAndSave(Main main, string shipper, string city, params object[][] goods)
+        internal static void EnterAndSave(Main main, string shipper, string city, params object[][] goods)
         {
             Form f = Enter(main, shipper, city, goods);
             Assert.StartsWith("保存成功", Assert.Single(Ui.Click(f, "button_Save_Click")));

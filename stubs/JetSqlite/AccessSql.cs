@@ -13,7 +13,7 @@ namespace JetSqlite
         private static readonly Regex Top = new Regex(@"\bTOP\s+(\d+)\s+", RegexOptions.IgnoreCase);
         private static readonly Regex DateText = new Regex(@"^(\d{4}[-/.]\d{1,2}[-/.]\d{1,2}|\d{1,2}[-/.]\d{1,2}[-/.]\d{4})([ T]\d{1,2}:\d{2}(:\d{2}(\.\d+)?)?( ?[AP]M)?)?$", RegexOptions.IgnoreCase);
         private static readonly Regex Ddl = new Regex(@"^\s*(CREATE|ALTER)\s+TABLE\b", RegexOptions.IgnoreCase);
-        private static readonly Regex DdlType = new Regex(@"\b(COUNTER(\s+PRIMARY\s+KEY)?|CURRENCY|DOUBLE|FLOAT|SINGLE|DATETIME|DATE|YESNO|(TEXT|VARCHAR|CHAR)(\s*\(\s*\d+\s*\))?|MEMO|LONG|INTEGER|INT|SHORT|BYTE)\b(?!\s*\()", RegexOptions.IgnoreCase);
+        private static readonly Regex DdlType = new Regex(@"\b(COUNTER(\s+PRIMARY\s+KEY)?|(TEXT|VARCHAR|CHAR)(\s*\(\s*\d+\s*\))?|CURRENCY|DOUBLE|FLOAT|SINGLE|DATETIME|DATE|YESNO|MEMO|LONG|INTEGER|INT|SHORT|BYTE)(?![\w(])", RegexOptions.IgnoreCase);
 
         /// <summary>The SQLite text of one Access statement.</summary>
         public static string Translate(string sql)
