@@ -27,12 +27,7 @@ namespace ZennoRix.Tests
         [Fact]
         public void NewInstallIsRefusedBySetupsExpiryCheck()
         {
-            // Setup ends the application (Application.Exit), so it runs in an application domain of its own.
-            AppDomain domain = AppDomain.CreateDomain("setup", null, AppDomain.CurrentDomain.SetupInformation);
-            domain.SetData("DataDirectory", dir);
-            domain.DoCallBack(FirstLogin);
-            string said = (string)domain.GetData("said");
-            Assert.Contains("版本已经过期，无法再初始化，请下载最新版本。", said);
+            Assert.Contains("版本已经过期，无法再初始化，请下载最新版本。", Db.Isolated(dir, FirstLogin));
             Assert.Equal("Yes", DB.ExecuteScalar_ole("select sys_value from SystemInfo where sys_key = 'OneSetup'"));
         }
 
@@ -44,7 +39,6 @@ namespace ZennoRix.Tests
             Ui.Set(login, "User_Pwd", "admin");
             try { Ui.Click(login, "buttonStr1_Click"); }
             catch (ObjectDisposedException) { }
-            AppDomain.CurrentDomain.SetData("said", string.Join("\n", Ui.Said));
         }
 
         [Fact]
@@ -97,7 +91,8 @@ namespace ZennoRix.Tests
         {
             Db.SetupDone();
             string record = Path.Combine(dir, "ws-record.txt");
-            Process ws = Process.Start(new ProcessStartInfo("mono", "WebService.exe http://127.0.0.1:8731/ 1.0.0.0 " + record) { UseShellExecute = false });
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WebService.exe");
+            Process ws = Process.Start(new ProcessStartInfo("mono", exe + " http://127.0.0.1:8731/ 1.0.0.0 " + record) { UseShellExecute = false });
             try
             {
                 System.Threading.Thread.Sleep(1500);

@@ -2,11 +2,12 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 
 namespace ZennoRix.Tests
 {
-    /// <summary>Drives forms as a user does: fields, handlers, and the message boxes they raise.</summary>
+    /// <summary>Drives forms as a user does: fields, handlers, and the dialogs they raise.</summary>
     static class Ui
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
@@ -17,27 +18,63 @@ namespace ZennoRix.Tests
         /// <summary>What the message boxes of the last Run said.</summary>
         public static List<string> Said = new List<string>();
 
-        /// <summary>Runs act; each message box it raises is read and answered in turn (then Yes).</summary>
-        public static List<string> Run(Action act, params DialogResult[] answers)
+        private static Queue<DialogResult> answers = new Queue<DialogResult>();
+        private static readonly Dictionary<string, Action<Form>> dialogs = new Dictionary<string, Action<Form>>();
+        private static int depth;
+        private static Exception failed;
+
+        /// <summary>What to do when a modal form of this type shows (once).</summary>
+        public static void OnDialog(string typeName, Action<Form> act) { dialogs[typeName] = act; }
+
+        /// <summary>Runs act; each message box it raises is read and answered in turn (then Yes, or OK).</summary>
+        public static List<string> Run(Action act, params DialogResult[] replies)
         {
-            List<string> said = Said = new List<string>();
-            Queue<DialogResult> queue = new Queue<DialogResult>(answers);
+            foreach (DialogResult r in replies) answers.Enqueue(r);
+            if (depth > 0)
+            {
+                int start = Said.Count;
+                act();
+                return Said.GetRange(start, Said.Count - start);
+            }
+            Said = new List<string>();
             Timer timer = new Timer { Interval = 20 };
             timer.Tick += delegate
             {
                 foreach (Form f in new ArrayList(Application.OpenForms))
                 {
-                    if (f.GetType().Name == "DialogForm" && f.Visible && FileName != null) Choose(f);
-                    if (f.GetType().Name != "MessageBoxForm" || !f.Visible || f.DialogResult != DialogResult.None) continue;
-                    said.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
-                    f.DialogResult = queue.Count > 0 ? queue.Dequeue() : DialogResult.Yes;
+                    if (!f.Visible) continue;
+                    Action<Form> handler;
+                    if (dialogs.TryGetValue(f.GetType().Name, out handler))
+                    {
+                        dialogs.Remove(f.GetType().Name);
+                        // Posted, so that the timer is free to answer what the handler raises.
+                        f.BeginInvoke((Action)delegate
+                        {
+                            try { handler(f); }
+                            catch (Exception e) { failed = failed ?? e; }
+                            if (!f.IsDisposed && f.Visible) f.Close();
+                        });
+                    }
+                    if (f.GetType().Name == "DialogForm" && FileName != null) Choose(f);
+                    if (f.GetType().Name != "MessageBoxForm" || f.DialogResult != DialogResult.None) continue;
+                    Said.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
+                    MessageBoxButtons buttons = (MessageBoxButtons)f.GetType().GetField("msgbox_buttons", Any).GetValue(f);
+                    f.DialogResult = answers.Count > 0 ? answers.Dequeue()
+                        : buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
                 }
             };
             timer.Start();
+            depth++;
             try { act(); }
-            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
-            finally { timer.Dispose(); }
-            return said;
+            catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
+            finally { depth--; timer.Dispose(); answers.Clear(); dialogs.Clear(); }
+            if (failed != null)
+            {
+                Exception e = failed;
+                failed = null;
+                ExceptionDispatchInfo.Capture(e).Throw();
+            }
+            return Said;
         }
 
         private static void Choose(Form dialog)
@@ -46,7 +83,7 @@ namespace ZennoRix.Tests
             foreach (Control c in dialog.Controls)
             {
                 if (c.GetType() == typeof(ComboBox)) name = c;
-                if (c is Button && (c.Text == "Save" || c.Text == "Open")) ok = c;
+                if (c is Button && (c.Text == "Save" || c.Text == "Open" || c.Text == "OK")) ok = c;
             }
             name.Text = FileName;
             FileName = null;
@@ -54,17 +91,18 @@ namespace ZennoRix.Tests
         }
 
         /// <summary>Clicks: runs the form's handler as its control would.</summary>
-        public static List<string> Click(object form, string handler, params DialogResult[] answers)
+        public static List<string> Click(object form, string handler, params DialogResult[] replies)
         {
-            MethodInfo m = form.GetType().GetMethod(handler, Any) ?? form.GetType().BaseType.GetMethod(handler, Any);
-            return Run(() => m.Invoke(form, new object[] { null, EventArgs.Empty }), answers);
+            MethodInfo m = null;
+            for (Type t = form.GetType(); m == null; t = t.BaseType) m = t.GetMethod(handler, Any | BindingFlags.DeclaredOnly);
+            return Run(() => m.Invoke(form, new object[] { null, EventArgs.Empty }), replies);
         }
 
         public static T Get<T>(object form, string field)
         {
             for (Type t = form.GetType(); t != null; t = t.BaseType)
             {
-                FieldInfo f = t.GetField(field, Any);
+                FieldInfo f = t.GetField(field, Any | BindingFlags.DeclaredOnly);
                 if (f != null) return (T)f.GetValue(form);
             }
             return (T)(object)((Control)form).Controls.Find(field, true)[0];
@@ -78,7 +116,7 @@ namespace ZennoRix.Tests
             return null;
         }
 
-        /// <summary>Closes every form but message boxes' owners, so the next test starts clean.</summary>
+        /// <summary>Closes every form, so the next test starts clean.</summary>
         public static void CloseAll()
         {
             foreach (Form f in new ArrayList(Application.OpenForms)) f.Dispose();

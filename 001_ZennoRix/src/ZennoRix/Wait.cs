@@ -40,7 +40,7 @@ namespace ZennoRix
             {
                 for (int i = 0; i < Login_img.Length; i++)
                 {
-                    string tmp = Application.StartupPath + "\\img\\Login_f0" + (i + 1) + ".gif";
+                    string tmp = System.IO.Path.Combine(Application.StartupPath, "img", "Login_f0" + (i + 1) + ".gif");
                     Login_img[i] = (Bitmap)Image.FromFile(tmp);
                 }
 

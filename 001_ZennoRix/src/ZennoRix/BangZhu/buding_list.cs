@@ -63,11 +63,11 @@ namespace ZennoRix.BangZhu
         /// </summary>
         private void budin_Load(object sender, EventArgs e)
         {
-            // If the patch list is not current, the user is asked to fetch it before the grid
-            // loads; a failure is reported and the grid is still loaded.
+            // If the patch list is not current (Get_IsNowBuding is true), the user is asked to
+            // fetch it before the grid loads; a failure is reported and the grid is still loaded.
             CALMENO.BuDing tempclass = new CALMENO.BuDing();
             //判断是否有补丁更新
-            if (tempclass.Get_IsNowBuding() == false)
+            if (tempclass.Get_IsNowBuding())
             {
                 if (MessageBox.Show("请点击确定来获取最新的补丁！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning) == DialogResult.OK)
                 {

@@ -382,7 +382,7 @@ namespace ZennoRix.SheZhi
                     }
 
                     string Sub_ComID_ = dr["Sub_ComID"].ToString();
-                    Sub_ComID.SelectedValue = Sub_ComID_;
+                    Sub_ComID.SelectedValue = dr["Sub_ComID"];
                 }
                 else
                 {

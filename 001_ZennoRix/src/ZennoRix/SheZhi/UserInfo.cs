@@ -39,8 +39,8 @@ namespace ZennoRix.SheZhi
     	        if (dt.Rows.Count > 0)
     	        {
                     DataRow dr = dt.Rows[0];
-                    User_ComID.SelectedValue = dr["User_ComID"].ToString();
-                    User_SubID.SelectedValue = dr["User_SubID"].ToString();
+                    User_ComID.SelectedValue = dr["User_ComID"];
+                    User_SubID.SelectedValue = dr["User_SubID"];
 
                     User_Name.Text = dr["User_Name"].ToString();
                     User_UID.Text = dr["User_UID"].ToString();
