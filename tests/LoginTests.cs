@@ -21,6 +21,9 @@ namespace ZennoRix.Tests
             Ui.Set(login, "User_UID", uid);
             Ui.Set(login, "User_Pwd", pwd);
             Ui.Click(login, "buttonStr1_Click");
+            // The busy animation's frames are looked for beside the running program, here the test
+            // runner: its one message comes now rather than from the animation's thread.
+            Ui.Run(() => Assert.NotNull(Wait.Login_img));
             return (Main)Ui.Open("Main");
         }
 

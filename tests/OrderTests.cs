@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Torlavan;
 using Xunit;
@@ -105,6 +106,69 @@ namespace ZennoRix.Tests
             Assert.Equal(115.0, DB.ExecuteScalar_ole("select ord_yunRmb from i_order where ord_id = 1"));
             Assert.Equal(95.0, DB.ExecuteScalar_ole("select oac_oweRmb from ord_acc order by oac_ordId limit 1"));
             Assert.Equal(1, DB.ExecuteScalar_ole("select count(*) from ord_allgoo where ago_ordid = 1"));
+        }
+    
+        [Fact]
+        public void LayOutAndPreviewAWaybill()
+        {
+            EnterAndSave(main, "张三", "郑州", new object[] { "电视", "纸箱", 2.0, 30.0, 0.5, 100.0 }, new object[] { "冰箱", "木箱", 1.0, 50.0, 1.0, 80.0 });
+            Ui.Click(main, "托单打印设置ToolStripMenuItem_Click");
+            Form layout = Ui.Get<Form>(main, "window");
+            Ui.Get<ListBox>(layout, "listBox_ys").SelectedIndex = 0;
+            Ui.Set(layout, "Pr_Left_obj", "30");
+            Ui.Set(layout, "Pr_Top_obj", "20");
+            Ui.Click(layout, "buttonStr2_Click");
+            Assert.Contains("保存成功！", Ui.Click(layout, "button_Save_Click"));
+            Assert.Equal(113, DB.ExecuteScalar_ole("select Pr_Left from PrintInfo where Pr_ID = 1"));
+
+            Ui.Click(main, "收货记录ToolStripMenuItem_Click");
+            Form list = Ui.Get<Form>(main, "window");
+            Ui.Get<DataGridView>(list, "Grid").Rows[0].Selected = true;
+            Ui.Click(list, "button_show_Click");
+            Form order = Ui.Open("tuodan_add");
+            Ui.Run(() => order.Show());
+            Ui.OnDialog("PrintPreviewDialog", f => f.Close());
+            Ui.Click(order, "button_print_Click");
+            DataTable print = Ui.Get<DataTable>(order, "printDT");
+            DataRow sn = print.Select("Pr_ID = 1")[0];
+            Assert.Equal(113, sn["Pr_Left"]);
+            Assert.StartsWith("ZG01", (string)sn["ord_value"]);
+            Assert.Equal("张三", print.Select("Pr_Tab_List = 'cli_nameF'")[0]["ord_value"]);
+            Assert.Equal("180", print.Select("Pr_Tab_List = 'ord_chunRmb'")[0]["ord_value"]);
+        }
+
+        [Fact]
+        public void SettleAnOrderAndAClient()
+        {
+            EnterAndSave(main, "张三", "郑州", new object[] { "电视", "纸箱", 2.0, 30.0, 0.5, 100.0 });
+            EnterAndSave(main, "李四", "郑州", new object[] { "书", "纸箱", 1.0, 5.0, 0.1, 50.0 });
+            new CALMENO.BuDing().Set_ExecuteBuding(1);
+            Ui.Click(main, "托单结算ToolStripMenuItem_Click");
+            Form list = Ui.Get<Form>(main, "window");
+            DataGridView grid = Ui.Get<DataGridView>(list, "Grid");
+            Assert.Equal(2, grid.Rows.Count);
+            grid.Rows[0].Selected = true;
+            Ui.OnDialog("ord_one", f =>
+            {
+                Assert.Equal("80.00", Ui.Get<Control>(f, "oac_oweRmb").Text);
+                Ui.Click(f, "button_SetFill_Click");
+                Ui.Get<CheckBox>(f, "Oac_JS_End").Checked = true;
+                Assert.Equal(new[] { "确定结算完毕吗？" }, Ui.Click(f, "button_Save_Click").GetRange(0, 1));
+            });
+            Ui.Click(list, "button_one_Click");
+            DataRow acc = DB.ExecuteDataTable_ole("select * from ord_acc where oac_ordId = 1").Rows[0];
+            Assert.Equal(0.0, acc["oac_oweRmb"]);
+            Assert.Equal(1, acc["Oac_JS_FuserID"]);
+            Assert.Equal(1, grid.Rows.Count);
+            Assert.Equal(1, DB.ExecuteScalar_ole("select count(*) from loginfo where log_ltpid = 110"));
+
+            Ui.Click(main, "客户结算ToolStripMenuItem_Click");
+            Form clients = Ui.Get<Form>(main, "window");
+            foreach (DataGridViewRow r in Ui.Get<DataGridView>(clients, "Grid").Rows) r.Selected = r.Cells["cli_ID"].Value.Equals(3);
+            Ui.Click(clients, "button_next_Click");
+            Form mine = main.MdiChildren[main.MdiChildren.Length - 1];
+            DataGridView rows = Ui.Get<DataGridView>(mine, "Grid");
+            Assert.Equal("李四", Assert.Single(((DataTable)rows.DataSource).Select())["cli_name"]);
         }
     }
 }

@@ -18,8 +18,6 @@ namespace ZennoRix.Tests
         {
             Db.SetupDone();
             main = LoginTests.LogIn("admin", "admin");
-            // The busy animation's frames are looked for beside the running program, here the test runner.
-            Ui.Run(() => Assert.NotNull(Wait.Login_img));
         }
 
         public void Dispose() { Ui.CloseAll(); Db.Drop(dir); }
@@ -235,7 +233,6 @@ namespace ZennoRix.Tests
             Main main = LoginTests.LogIn("admin", "admin");
             Environment.CurrentDirectory = Path.GetTempPath();
             CONST.SystemPath = (string)AppDomain.CurrentDomain.GetData("DataDirectory");
-            Ui.Run(() => Assert.NotNull(Wait.Login_img));
             Ui.Run(() => main.Close());
         }
 
