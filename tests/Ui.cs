@@ -110,10 +110,12 @@ namespace ZennoRix.Tests
 
         public static void Set(object form, string field, string text) { Get<Control>(form, field).Text = text; }
 
+        /// <summary>The newest open form of this type.</summary>
         public static Form Open(string typeName)
         {
-            foreach (Form f in Application.OpenForms) if (f.GetType().Name == typeName) return f;
-            return null;
+            Form last = null;
+            foreach (Form f in Application.OpenForms) if (f.GetType().Name == typeName) last = f;
+            return last;
         }
 
         /// <summary>Closes every form, so the next test starts clean.</summary>
