@@ -194,5 +194,48 @@ namespace ZennoRix.Tests
             string sn = Load(pz, 2, 3);
             Assert.Equal(sn, DB.ExecuteScalar_ole("select ord_load_id from i_order where ord_id = 3"));
         }
+    
+        private static string Report(Form print)
+        {
+            Ui.Run(() => print.Show());
+            return Ui.Get<Microsoft.Reporting.WinForms.ReportViewer>(print, "reportViewer1").ReportText;
+        }
+
+        [Fact]
+        public void PrintTheLoadingListFeesContractAndLoadingSheet()
+        {
+            string sn = Load(Screen("货物配载ToolStripMenuItem_Click"), 2, 1, 2);
+            Form adjust = Adjust(sn);
+            Ui.Click(adjust, "button_print_Click");
+            string pzd = Report(Ui.Open("Load_PzdPrint"));
+            Assert.Contains("豫A12345", pzd);
+            Assert.Contains("\t张三\t", pzd);
+            Assert.Contains("\t李四\t", pzd);
+            Ui.Click(adjust, "buttonStr3_Click");
+            Confirm(Ui.Open("FC_HS_check"));
+
+            Form list = Screen("发车历史查询ToolStripMenuItem_Click");
+            Pick(Grid(list), "load_sn", sn);
+            Ui.Click(list, "button_show_Click");
+            Form show = Ui.Open("Load_Show");
+            Ui.Click(show, "buttonStr5_Click");
+            string loads = Report(Ui.Open("Load_Print"));
+            Assert.Contains("800", loads.Split(new[] { "load_yunRmb: " }, StringSplitOptions.None)[1].Split((char)10)[0]);
+            Assert.Contains("郑州东站\t300", loads);
+            Ui.Click(show, "buttonStr1_Click");
+            string fees = Report(Ui.Open("Load_Ord_print"));
+            Assert.Contains("赵师傅", fees);
+            Assert.Equal(2, fees.Split('\n').Count(l => l.StartsWith("郑州东站\t")));
+            Ui.Click(show, "buttonStr6_Click");
+            string contract = Report(Ui.Open("Load_Contract_Print"));
+            Assert.Contains("豫A12345", contract);
+            Assert.DoesNotContain("not defined", contract);
+
+            string empty = Load(Screen("货物配载ToolStripMenuItem_Click"), 2, 3);
+            DB.ExecuteNonQuery_ole("update i_order set ord_load_id = '', ord_ifs = 0 where ord_load_id = ?", empty);
+            Ui.Click(Adjust(empty), "button_print_Click");
+            string none = Report(Ui.Open("Load_PzdPrint"));
+            Assert.EndsWith("ord_HSshRmb" + Environment.NewLine, none);
+        }
     }
 }

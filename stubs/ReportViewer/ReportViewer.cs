@@ -1,11 +1,14 @@
 // Stand-in for Microsoft.Reporting.WinForms: the report viewer is a renderer that no registry
 // serves, so this plain control loads the named .rdlc from the program's resources and shows the
-// report's parameters and each data source's rows as text. Only the members the program calls.
+// report's parameters and, for each data set it declares, its fields' values row by row, as text.
+// Only the members the program calls.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
+using System.Xml.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -71,25 +74,42 @@ namespace Microsoft.Reporting.WinForms
         /// <summary>The text shown: the report's name, its parameters, then each data source's rows.</summary>
         public string ReportText { get { return view.Text; } }
 
+        /// <summary>
+        /// Loads the definition, refuses a parameter it does not declare (as the real viewer does),
+        /// then lists the parameters and, for each data set, its fields' values row by row.
+        /// </summary>
         public void RefreshReport()
         {
-            string definition;
             StringBuilder sb = new StringBuilder();
-            try { definition = LocalReport.LoadDefinition(); }
-            catch (Exception ex) { view.Text = ex.Message; return; }
-            sb.AppendLine(LocalReport.ReportEmbeddedResource + " (" + definition.Length + ")");
-            foreach (ReportParameter p in LocalReport.Parameters) sb.AppendLine(p.Name + ": " + p.Value);
-            foreach (ReportDataSource ds in LocalReport.DataSources)
+            try
             {
-                sb.AppendLine("[" + ds.Name + "]");
-                IList rows = ds.Value is IListSource ? ((IListSource)ds.Value).GetList() : ds.Value as IList;
-                if (rows == null) continue;
-                foreach (object row in rows)
+                XDocument report = XDocument.Parse(LocalReport.LoadDefinition());
+                XNamespace ns = report.Root.Name.Namespace;
+                List<string> declared = report.Descendants(ns + "ReportParameter").Select(p => (string)p.Attribute("Name")).ToList();
+                foreach (ReportParameter p in LocalReport.Parameters)
                 {
-                    List<string> cells = new List<string>();
-                    foreach (PropertyDescriptor pd in TypeDescriptor.GetProperties(row)) cells.Add(pd.Name + "=" + pd.GetValue(row));
-                    sb.AppendLine(string.Join("  ", cells));
+                    if (!declared.Contains(p.Name))
+                        throw new InvalidOperationException("An attempt was made to set a report parameter '" + p.Name + "' that is not defined in this report.");
+                    sb.AppendLine(p.Name + ": " + p.Value);
                 }
+                foreach (XElement set in report.Descendants(ns + "DataSet"))
+                {
+                    string name = (string)set.Attribute("Name");
+                    ReportDataSource source = LocalReport.DataSources.LastOrDefault(d => d.Name == name);
+                    if (source == null) throw new InvalidOperationException("A data source instance has not been supplied for the data source '" + name + "'.");
+                    List<string> fields = set.Descendants(ns + "Field").Select(f => (string)f.Attribute("Name")).ToList();
+                    sb.AppendLine("[" + name + "] " + string.Join("\t", fields));
+                    IList rows = source.Value is IListSource ? ((IListSource)source.Value).GetList() : source.Value as IList;
+                    foreach (object row in rows ?? new object[0])
+                    {
+                        PropertyDescriptorCollection props = TypeDescriptor.GetProperties(row);
+                        sb.AppendLine(string.Join("\t", fields.Select(f => props.Find(f, true) == null ? "" : Convert.ToString(props.Find(f, true).GetValue(row)))));
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                sb.Insert(0, ex.Message + Environment.NewLine);
             }
             view.Text = sb.ToString();
         }
