@@ -31,7 +31,7 @@ namespace ZennoRix.Tests
             Ui.Set(f, "cli_companyF", shipper + "公司");
             Ui.Set(f, "cli_telF", "0371-1");
             Ui.Set(f, "cli_nameD", "收货人");
-            Ui.Get<ComboBox>(f, "ord_province").SelectedValue = "河南";
+            Ui.Get<ComboBox>(f, "ord_province").SelectedValue = DB.ExecuteScalar_ole("select city_province from city where city_name = ?", city);
             Ui.Get<ComboBox>(f, "ord_city").SelectedValue = city;
             foreach (object[] g in goods) Ui.Get<DataTable>(f, "goods").Rows.Add(g);
             Ui.Set(f, "ord_nowRmb", "20");

@@ -95,7 +95,8 @@ namespace ZennoRix.Tests
         {
             MethodInfo m = null;
             for (Type t = form.GetType(); m == null; t = t.BaseType) m = t.GetMethod(handler, Any | BindingFlags.DeclaredOnly);
-            return Run(() => m.Invoke(form, new object[] { null, EventArgs.Empty }), replies);
+            object args = m.GetParameters()[1].ParameterType == typeof(KeyEventArgs) ? new KeyEventArgs(Keys.None) : EventArgs.Empty;
+            return Run(() => m.Invoke(form, new object[] { null, args }), replies);
         }
 
         public static T Get<T>(object form, string field)

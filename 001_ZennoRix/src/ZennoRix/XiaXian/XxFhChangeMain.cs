@@ -274,6 +274,8 @@ namespace ZennoRix.XiaXian
                         // the change, the rows are gone from the screen but the database is
                         // untouched.
                         Grid.Rows.Remove(Grid.Rows[r]);
+                        // A removed row no longer counts as ticked.
+                        ord_count--;
                     }
                 }
                 string cc = "SELECT Load_Bz FROM Loads_Xx WHERE (LoadSn = '" + Esc(LoadSn) + "')";

@@ -486,7 +486,7 @@ namespace ZennoRix.XiaXian
                     + ", LoadCysFareCeRmb=" + NumSql(LoadCysFareCeRmb.Text) + ", LoadFirstFareRmb=" + NumSql(LoadFirstFareRmb.Text)
                     + ",LoadCysFareTypeBz=" + LoadCysFareTypeBz + ", LoadLastFareRmb=" + NumSql(LoadLastFareRmb.Text)
                     + ", LoadOkName=" + CONST.User_Id + ",LoadOkDate=now(), LoadConsignmentDate='" + consignmentDate
-                    + "',Load_Bz=5,LoadCysHkFirstRmb=" + NumSql(LoadCysHkFirstRmb.Text) + ", LoadGooNumSum=" + num
+                    + "',Load_Bz=5,LoadCysHkFirstRmb=" + NumSql(LoadCysHkFirstRmb.Text) + ",LoadCysHkLastRmb=" + NumSql(LoadCysHkLastRmb.Text) + ", LoadGooNumSum=" + num
                     + ",LoadGooGwtSum=" + wt + ",LoadGooGcSum=" + vol + ",LoadOrderNumSum=" + ord_id + ",LoadHkSumRmb=" + ord_Hk
                     + ", LoadOther='" + Ini.left(LoadOther.Text) + "', Loadord_chunRmbSum=" + sumChRmb + "  Where LoadSN = '" + loadSnSql + "'";
 
