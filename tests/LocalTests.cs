@@ -90,7 +90,7 @@ namespace ZennoRix.Tests
             Assert.Equal(2000.0, load["LoadHkSumRmb"]);
             Assert.Equal(1400.0, load["LoadCysHkLastRmb"]);
             Assert.Equal(2, DB.ExecuteScalar_ole("select count(*) from ord_runX where runx_yunRmb = 10"));
-            Assert.Contains("LoadCysHkLastRmb: 1400 元", sheet);
+            Assert.Contains("LoadCysHkLastRmb: 1400.00 元", sheet);
             Assert.Contains("\t张三\t", sheet);
         }
 
