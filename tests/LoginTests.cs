@@ -100,7 +100,8 @@ namespace ZennoRix.Tests
             {
                 System.Threading.Thread.Sleep(1500);
                 LogIn("admin", "admin");
-                for (int i = 0; i < 50 && !File.Exists(record); i++) System.Threading.Thread.Sleep(100);
+                for (int i = 0; i < 100 && !(File.Exists(record) && File.ReadAllText(record).EndsWith(Environment.NewLine)); i++)
+                    System.Threading.Thread.Sleep(100);
                 string line = File.ReadAllText(record);
                 Assert.StartsWith("WriteInfo typeid=208 HDID=" + CONST.HDID + " r=", line);
                 string sn = line.Split(new[] { " r=" }, StringSplitOptions.None)[1].Split(' ')[0];
