@@ -93,10 +93,16 @@ namespace ZennoRix.Tests
         /// <summary>Clicks: runs the form's handler as its control would.</summary>
         public static List<string> Click(object form, string handler, params DialogResult[] replies)
         {
+            return ClickOn(form, handler, null, replies);
+        }
+
+        /// <summary>Clicks the control sender, which the handler reads.</summary>
+        public static List<string> ClickOn(object form, string handler, object sender, params DialogResult[] replies)
+        {
             MethodInfo m = null;
             for (Type t = form.GetType(); m == null; t = t.BaseType) m = t.GetMethod(handler, Any | BindingFlags.DeclaredOnly);
             object args = m.GetParameters()[1].ParameterType == typeof(KeyEventArgs) ? new KeyEventArgs(Keys.None) : EventArgs.Empty;
-            return Run(() => m.Invoke(form, new object[] { null, args }), replies);
+            return Run(() => m.Invoke(form, new object[] { sender, args }), replies);
         }
 
         public static T Get<T>(object form, string field)

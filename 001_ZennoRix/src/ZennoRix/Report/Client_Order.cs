@@ -93,7 +93,7 @@ namespace ZennoRix.Report
             this.Grid.Columns.Add(DGVC);
 
             DGVC = new DataGridViewTextBoxColumn();
-            DGVC.Name = "回扣";
+            DGVC.Name = "返款";
             DGVC.DataPropertyName = "rep_rebateRmb";
             DGVC.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             DGVC.DefaultCellStyle.Format = "f";
@@ -101,7 +101,7 @@ namespace ZennoRix.Report
             this.Grid.Columns.Add(DGVC);
 
             DGVC = new DataGridViewTextBoxColumn();
-            DGVC.Name = "返款";
+            DGVC.Name = "回扣";
             DGVC.DataPropertyName = "rep_backRmb";
             DGVC.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             DGVC.DefaultCellStyle.Format = "f";

@@ -91,7 +91,7 @@ namespace ZennoRix.Report
 			this.Grid.Columns.Add(cm8);
 			
 			var cm81 = new DataGridViewTextBoxColumn();
-			cm81.Name = "回扣";
+			cm81.Name = "返款";
 			cm81.DataPropertyName = "rep_rebateRmb";
 			cm81.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 			cm81.DefaultCellStyle.Format = "f";
@@ -99,7 +99,7 @@ namespace ZennoRix.Report
 			this.Grid.Columns.Add(cm81);
 			
 			var cm82 = new DataGridViewTextBoxColumn();
-			cm82.Name = "返款";
+			cm82.Name = "回扣";
 			cm82.DataPropertyName = "rep_backRmb";
 			cm82.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 			cm82.DefaultCellStyle.Format = "f";

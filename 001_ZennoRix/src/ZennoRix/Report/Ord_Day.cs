@@ -162,7 +162,7 @@ namespace ZennoRix.Report
 
             //rep_rebateRmb
             dc = new DataGridViewTextBoxColumn();
-            dc.Name = "回扣";
+            dc.Name = "返款";
             dc.DataPropertyName = "rep_rebateRmb";
             dc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             dc.DefaultCellStyle.Format = "f";
@@ -171,7 +171,7 @@ namespace ZennoRix.Report
 
             //rep_backRmb
             dc = new DataGridViewTextBoxColumn();
-            dc.Name = "返款";
+            dc.Name = "回扣";
             dc.DataPropertyName = "rep_backRmb";
             dc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             dc.DefaultCellStyle.Format = "f";

@@ -91,7 +91,7 @@ namespace ZennoRix.Report
             Grid.Columns.Add(datagridviewcolumn);
 
             datagridviewcolumn = new DataGridViewTextBoxColumn();
-            datagridviewcolumn.Name = "回扣";
+            datagridviewcolumn.Name = "返款";
             datagridviewcolumn.DataPropertyName = "rep_rebateRmb";
             datagridviewcolumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             datagridviewcolumn.DefaultCellStyle.Format = "f";
@@ -99,7 +99,7 @@ namespace ZennoRix.Report
             Grid.Columns.Add(datagridviewcolumn);
 
             datagridviewcolumn = new DataGridViewTextBoxColumn();
-            datagridviewcolumn.Name = "返款";
+            datagridviewcolumn.Name = "回扣";
             datagridviewcolumn.DataPropertyName = "rep_backRmb";
             datagridviewcolumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             datagridviewcolumn.DefaultCellStyle.Format = "f";

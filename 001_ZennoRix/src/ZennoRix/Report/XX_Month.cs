@@ -621,7 +621,7 @@ namespace ZennoRix.Report
             LineItem myCurve = zed.GraphPane.AddCurve(Year + "年", zed_ppl, Rep.Line_Color_1, SymbolType.Circle);
             myCurve.Line.Width = Rep.Line_Width_1;
             zed.GraphPane.XAxis.Title.Text = Year + "年";
-            string zed_yAxis_Title = new CALMENO.Report().Get_ZxSortName(zed_sort_name);
+            string zed_yAxis_Title = new CALMENO.Report().Get_XxSortName(zed_sort_name);
             zed.GraphPane.YAxis.Title.Text = zed_yAxis_Title;
             zed.GraphPane.Title.Text = "下线发运月统计 [ " + zed_yAxis_Title + " ]";
 
