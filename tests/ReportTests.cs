@@ -79,6 +79,14 @@ namespace ZennoRix.Tests
             string xls = Ui.FileName = Path.Combine(dir, "report.xls");
             Assert.Equal(new[] { "保存完毕！" }, Ui.Click(report, "button_export_Click"));
             Assert.True(new FileInfo(xls).Length > 0);
+            if (report is Report.Ord_Day)
+            {
+                string png = Ui.FileName = Path.Combine(dir, "chart.png");
+                Ui.Click(Ui.Get<ZedGraphControl>(report, "zed"), "cmItem_saveImg_Click");
+                Assert.True(File.Exists(png));
+                Ui.Click(report, "buttonStr3_Click");
+                Assert.Empty(((DataTable)Ui.Get<DataGridView>(report, "Grid").DataSource).Select(countColumn + " IS NOT NULL"));
+            }
         }
     }
 }
