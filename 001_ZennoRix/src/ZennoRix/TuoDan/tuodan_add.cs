@@ -226,6 +226,7 @@ namespace ZennoRix.TuoDan
         private void button_Save_Click(object sender, EventArgs e)
         {
             Grid.EndEdit();
+            BindingContext[goods].EndCurrentEdit();
             if (!Veri.isEmpty(fields["cli_nameF"], "请输入发货人姓名！")) return;
             if (!Veri.isEmpty(fields["cli_nameD"], "请输入收货人姓名！")) return;
             if (ord_city.SelectedValue == null)
