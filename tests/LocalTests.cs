@@ -9,39 +9,13 @@ using Xunit;
 namespace ZennoRix.Tests
 {
     /// <summary>Local delivery (下线), cash on delivery (货款) and receipts (回单), on orders entered through 录入托单.</summary>
-    public class LocalTests : IDisposable
+    public class LocalTests : JobTests
     {
-        private readonly string dir = Db.Fresh();
-        private readonly Main main;
-
         public LocalTests()
         {
-            Db.SetupDone();
-            main = LoginTests.LogIn("admin", "admin");
             OrderTests.EnterAndSave(main, "张三", "北京", new object[] { "电视", "纸箱", 2.0, 30.0, 0.5, 100.0 });
             OrderTests.EnterAndSave(main, "李四", "北京", new object[] { "书", "纸箱", 1.0, 5.0, 0.1, 50.0 });
             OrderTests.EnterAndSave(main, "王五", "北京", new object[] { "布", "包", 4.0, 40.0, 0.4, 60.0 });
-        }
-
-        public void Dispose() { Ui.CloseAll(); Db.Drop(dir); }
-
-        private Form Screen(string handler)
-        {
-            Ui.Click(main, handler);
-            return Ui.Get<Form>(main, "window");
-        }
-
-        private static DataGridView Grid(Form f) { return Ui.Get<DataGridView>(f, "Grid"); }
-
-        private static void Tick(DataGridView grid, string column, params int[] ordIds)
-        {
-            foreach (DataGridViewRow r in grid.Rows)
-                if (ordIds.Contains(Convert.ToInt32(r.Cells["ord_id"].Value))) r.Cells[column].Value = true;
-        }
-
-        private static void Pick(DataGridView grid, string column, object value)
-        {
-            foreach (DataGridViewRow r in grid.Rows) r.Selected = Equals(r.Cells[column].Value, value);
         }
 
         /// <summary>安排发货 of these orders to a carrier; returns the load number.</summary>
@@ -64,12 +38,6 @@ namespace ZennoRix.Tests
             Ui.Click(ok, "LoadCysHkFirstRmb_KeyUp");
             Assert.Equal(new[] { "请确认数据的正确，确定发车？", "发车成功！是否打印装车清单？" }, Ui.Click(ok, "button_next_Click"));
             return Ui.Open("LoadXx_Print");
-        }
-
-        private static string Report(Form print)
-        {
-            Ui.Run(() => print.Show());
-            return Ui.Get<Microsoft.Reporting.WinForms.ReportViewer>(print, "reportViewer1").ReportText;
         }
 
         [Fact]

@@ -9,19 +9,8 @@ using Xunit;
 namespace ZennoRix.Tests
 {
     /// <summary>Order entry, received orders, waybill printing and settlement, from Main's menus.</summary>
-    public class OrderTests : IDisposable
+    public class OrderTests : JobTests
     {
-        private readonly string dir = Db.Fresh();
-        private readonly Main main;
-
-        public OrderTests()
-        {
-            Db.SetupDone();
-            main = LoginTests.LogIn("admin", "admin");
-        }
-
-        public void Dispose() { Ui.CloseAll(); Db.Drop(dir); }
-
         /// <summary>Enters an order through 录入托单 as a user types it; returns the form.</summary>
         internal static Form Enter(Main main, string shipper, string city, params object[][] goods)
         {

@@ -10,15 +10,10 @@ using ZedGraph;
 namespace ZennoRix.Tests
 {
     /// <summary>Statistics (统计分析): each report's grid, chart and export.</summary>
-    public class ReportTests : IDisposable
+    public class ReportTests : JobTests
     {
-        private readonly string dir = Db.Fresh();
-        private readonly Main main;
-
         public ReportTests()
         {
-            Db.SetupDone();
-            main = LoginTests.LogIn("admin", "admin");
             OrderTests.EnterAndSave(main, "张三", "郑州", new object[] { "电视", "纸箱", 2.0, 1500.0, 0.5, 100.0 });
             OrderTests.EnterAndSave(main, "李四", "郑州", new object[] { "书", "纸箱", 1.0, 500.0, 0.1, 50.0 });
             OrderTests.EnterAndSave(main, "张三", "郑州", new object[] { "布", "包", 4.0, 40.0, 0.4, 60.0 });
@@ -30,8 +25,6 @@ namespace ZennoRix.Tests
             DB.ExecuteNonQuery_ole("insert into JczInfo (jcz_load_sn, jcz_subid_D, jcz_shRmb, jcz_zzRmb) values ('Z1', 1, 5, 15)");
             DB.ExecuteNonQuery_ole("insert into Loads_Xx (LoadSN, LoadComID, LoadSubID, Load_Bz, LoadConsignmentDate, LoadOrderNumSum, LoadGooNumSum, LoadGooGwtSum, LoadGooGcSum, Loadord_chunRmbSum, LoadCysFareRmb) values ('X1', 1, 1, 5, ?, 1, 4, 0.04, 0.4, 60, 20)", DateTime.Now);
         }
-
-        public void Dispose() { Ui.CloseAll(); Db.Drop(dir); }
 
         [Theory]
         [InlineData("收货量日统计ToolStripMenuItem_Click", "rep_count", 3, "rep_yunRmb", 210.0, "rep_numSum")]

@@ -9,38 +9,8 @@ using Xunit;
 namespace ZennoRix.Tests
 {
     /// <summary>Settings and administration screens, each from its menu item in Main.</summary>
-    public class SettingsTests : IDisposable
+    public class SettingsTests : JobTests
     {
-        private readonly string dir = Db.Fresh();
-        private readonly Main main;
-
-        public SettingsTests()
-        {
-            Db.SetupDone();
-            main = LoginTests.LogIn("admin", "admin");
-        }
-
-        public void Dispose() { Ui.CloseAll(); Db.Drop(dir); }
-
-        private Form Screen(string handler)
-        {
-            Ui.Click(main, handler);
-            return Ui.Get<Form>(main, "window");
-        }
-
-        private static DataGridView Grid(Form f) { return Ui.Get<DataGridView>(f, "Grid"); }
-
-        private static void Select(DataGridView grid, string column, object value)
-        {
-            string seen = "";
-            foreach (DataGridViewRow r in grid.Rows)
-            {
-                r.Selected = Equals(r.Cells[column].Value, value);
-                seen += r.Cells[column].Value + ";";
-            }
-            Assert.True(grid.SelectedRows.Count == 1, seen);
-        }
-
         [Fact]
         public void AddAndEditACompanyThenLogInAsItsUser()
         {
@@ -54,7 +24,7 @@ namespace ZennoRix.Tests
             });
             Ui.Click(list, "buttonStr1_Click");
             Assert.Equal(2, Grid(list).Rows.Count);
-            Select(Grid(list), "ID", 2);
+            Pick(Grid(list), "ID", 2);
             Ui.OnDialog("ComInfo", f =>
             {
                 Assert.Equal("ZZ", Ui.Get<Control>(f, "Com_Short").Text);
@@ -89,7 +59,7 @@ namespace ZennoRix.Tests
                 Ui.Click(list, "buttonStr1_Click");
             }
             Assert.Equal(3, Grid(list).Rows.Count);
-            Select(Grid(list), "Sub_ID", 3);
+            Pick(Grid(list), "Sub_ID", 3);
             Ui.OnDialog("SubInfo", f =>
             {
                 Assert.Equal("西站", Ui.Get<Control>(f, "Sub_Name").Text);
@@ -141,7 +111,7 @@ namespace ZennoRix.Tests
             Assert.Contains("该帐号已经存在！", Ui.Click(list, "buttonStr1_Click"));
             UserDialog("li");
             Ui.Click(list, "buttonStr1_Click");
-            Select(Grid(list), "User_ID", 2);
+            Pick(Grid(list), "User_ID", 2);
             Ui.OnDialog("User_Limit", f =>
             {
                 foreach (DataGridViewRow r in Grid(f).Rows)

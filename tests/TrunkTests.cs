@@ -9,42 +9,16 @@ using Xunit;
 namespace ZennoRix.Tests
 {
     /// <summary>Trunk loading and departure (专线管理), on orders entered through 录入托单.</summary>
-    public class TrunkTests : IDisposable
+    public class TrunkTests : JobTests
     {
-        private readonly string dir = Db.Fresh();
-        private readonly Main main;
-
         public TrunkTests()
         {
-            Db.SetupDone();
             DB.ExecuteNonQuery_ole("insert into Company (Com_Name, Com_Short) values ('郑州分公司', 'ZZ')");
             DB.ExecuteNonQuery_ole("insert into SubCompany (Sub_ComID, Sub_Name, Sub_Short) values (2, '郑州东站', '01')");
             DB.ExecuteNonQuery_ole("insert into SubCompany (Sub_ComID, Sub_Name, Sub_Short) values (2, '郑州西站', '02')");
-            main = LoginTests.LogIn("admin", "admin");
             OrderTests.EnterAndSave(main, "张三", "郑州", new object[] { "电视", "纸箱", 2.0, 30.0, 0.5, 100.0 });
             OrderTests.EnterAndSave(main, "李四", "郑州", new object[] { "书", "纸箱", 1.0, 500.0, 0.1, 50.0 });
             OrderTests.EnterAndSave(main, "王五", "郑州", new object[] { "布", "包", 4.0, 40.0, 0.4, 60.0 });
-        }
-
-        public void Dispose() { Ui.CloseAll(); Db.Drop(dir); }
-
-        private Form Screen(string handler)
-        {
-            Ui.Click(main, handler);
-            return Ui.Get<Form>(main, "window");
-        }
-
-        private static DataGridView Grid(Form f) { return Ui.Get<DataGridView>(f, "Grid"); }
-
-        private static void Tick(DataGridView grid, string column, params int[] ordIds)
-        {
-            foreach (DataGridViewRow r in grid.Rows)
-                if (ordIds.Contains(Convert.ToInt32(r.Cells["ord_id"].Value))) r.Cells[column].Value = true;
-        }
-
-        private static void Pick(DataGridView grid, string column, object value)
-        {
-            foreach (DataGridViewRow r in grid.Rows) r.Selected = Equals(r.Cells[column].Value, value);
         }
 
         /// <summary>货物配载 onto station subId of company 2; returns the load number.</summary>
@@ -131,7 +105,9 @@ namespace ZennoRix.Tests
             Form wl = Screen("TM_fkwl_Click");
             Ui.Get<ComboBox>(wl, "SelectCompany").SelectedValue = 2;
             Ui.Click(wl, "button_select_Click");
-            Pick(Grid(wl), "load_sn", sn);
+            Assert.Equal(2, Grid(wl).Rows.Count);
+            Assert.Equal(sn, Grid(wl).Rows[1].Cells["load_sn"].Value);
+            Grid(wl).Rows[1].Selected = true;
             Ui.Click(wl, "button_more_Click");
             Assert.Contains(main.MdiChildren, f => f is ZhuanXian.Load_Show);
         }
@@ -195,12 +171,6 @@ namespace ZennoRix.Tests
             Assert.Equal(sn, DB.ExecuteScalar_ole("select ord_load_id from i_order where ord_id = 3"));
         }
     
-        private static string Report(Form print)
-        {
-            Ui.Run(() => print.Show());
-            return Ui.Get<Microsoft.Reporting.WinForms.ReportViewer>(print, "reportViewer1").ReportText;
-        }
-
         [Fact]
         public void PrintTheLoadingListFeesContractAndLoadingSheet()
         {
