@@ -90,6 +90,7 @@ namespace ZennoRix.Tests
             Ui.Run(() => f.Show());
             Assert.Equal("张三", Ui.Get<Control>(f, "cli_nameF").Text);
             Assert.Equal("郑州", Ui.Get<ComboBox>(f, "ord_city").SelectedValue);
+            Assert.Equal("电视", Ui.Get<DataGridView>(f, "Grid").Rows[0].Cells["ago_name"].Value);
             Ui.Set(f, "ord_shRmb", "15");
             Ui.Click(f, "button_Save_Click");
             Assert.Equal(115.0, DB.ExecuteScalar_ole("select ord_yunRmb from i_order where ord_id = 1"));

@@ -205,6 +205,9 @@ namespace ZennoRix.TuoDan
             ord_city.SelectedValue = dr["ord_city"].ToString();
             foreach (DataRow g in dt.Rows)
                 goods.Rows.Add(g["ago_name"], g["ago_package"], g["ago_num"], g["ago_wt"], g["ago_vol"], g["ago_yunRmb"]);
+            // Bound again so that the grid shows the lines read back (Mono's grid does not add them).
+            Grid.DataSource = null;
+            Grid.DataSource = goods;
             fields["ord_oweRmb"].Text = dr["ord_oweRmb"].ToString();
             fields["ord_yunRmb"].Text = dr["ord_yunRmb"].ToString();
         }
