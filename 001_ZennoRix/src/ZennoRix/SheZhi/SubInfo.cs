@@ -381,7 +381,6 @@ namespace ZennoRix.SheZhi
                         Sub_ifcenter_No.Checked = true;
                     }
 
-                    string Sub_ComID_ = dr["Sub_ComID"].ToString();
                     Sub_ComID.SelectedValue = dr["Sub_ComID"];
                 }
                 else
