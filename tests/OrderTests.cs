@@ -22,10 +22,20 @@ namespace ZennoRix.Tests
             Ui.Set(f, "cli_nameD", "收货人");
             Ui.Get<ComboBox>(f, "ord_province").SelectedValue = DB.ExecuteScalar_ole("select city_province from city where city_name = ?", city);
             Ui.Get<ComboBox>(f, "ord_city").SelectedValue = city;
-            foreach (object[] g in goods) Ui.Get<DataTable>(f, "goods").Rows.Add(g);
+            for (int i = 0; i < goods.Length; i++) Type(f, i, goods[i]);
             Ui.Set(f, "ord_nowRmb", "20");
             Ui.Set(f, "ord_HKRmb", "1000");
             return f;
+        }
+
+        /// <summary>Types a goods line into the grid's line i, cell by cell; 运费合计 follows each.</summary>
+        private static void Type(Form f, int i, object[] line)
+        {
+            DataGridView grid = Ui.Get<DataGridView>(f, "Grid");
+            double before;
+            double.TryParse(Ui.Get<Control>(f, "ord_yunRmb").Text, out before);
+            for (int c = 0; c < line.Length; c++) grid.Rows[i].Cells[c].Value = line[c];
+            Assert.Equal((before + (double)line[5]).ToString(), Ui.Get<Control>(f, "ord_yunRmb").Text);
         }
 
         internal static void EnterAndSave(Main main, string shipper, string city, params object[][] goods)
@@ -42,7 +52,7 @@ namespace ZennoRix.Tests
             Assert.Equal(new[] { "请输入发货人姓名！" }, Ui.Click(f, "button_Save_Click"));
             Ui.Set(f, "cli_nameF", "张三");
             Ui.Set(f, "cli_companyF", "张三公司");
-            Ui.Get<DataTable>(f, "goods").Rows.Add("冰箱", "木箱", 1.0, 50.0, 1.0, 80.0);
+            Type(f, 1, new object[] { "冰箱", "木箱", 1.0, 50.0, 1.0, 80.0 });
             string said = Assert.Single(Ui.Click(f, "button_Save_Click"));
             Assert.StartsWith("保存成功！托单号：ZG01", said);
             f.Dispose();

@@ -89,6 +89,8 @@ namespace ZennoRix.TuoDan
             goods.Columns["ago_wt"].DefaultValue = 0.0;
             goods.Columns["ago_vol"].DefaultValue = 0.0;
             goods.Columns["ago_yunRmb"].DefaultValue = 0.0;
+            Add_Blank_Lines();
+            Grid.AllowUserToAddRows = false;
             Grid.DataSource = goods;
             Grid.CellValueChanged += delegate { Set_Sum(); };
             Grid.DataError += delegate (object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
@@ -132,6 +134,12 @@ namespace ZennoRix.TuoDan
             Controls.Add(save);
             Controls.Add(button_print);
             Controls.Add(close);
+        }
+
+        /// <summary>Blank goods lines to type into, as Mono's grid can't take a line typed in its new row.</summary>
+        private void Add_Blank_Lines()
+        {
+            for (int i = 0; i < 5; i++) goods.Rows.Add();
         }
 
         private void Set_Combo(string name, DataTable dt)
@@ -203,8 +211,10 @@ namespace ZennoRix.TuoDan
             ord_province.SelectedValue = dr["ord_province"].ToString();
             Set_Citys();
             ord_city.SelectedValue = dr["ord_city"].ToString();
+            goods.Rows.Clear();
             foreach (DataRow g in dt.Rows)
                 goods.Rows.Add(g["ago_name"], g["ago_package"], g["ago_num"], g["ago_wt"], g["ago_vol"], g["ago_yunRmb"]);
+            Add_Blank_Lines();
             // Bound again so that the grid shows the lines read back (Mono's grid does not add them).
             Grid.DataSource = null;
             Grid.DataSource = goods;
@@ -336,7 +346,7 @@ namespace ZennoRix.TuoDan
                 if (id >= 40 && id < 50)
                 {
                     foreach (DataRow g in goods.Rows)
-                        if (g.RowState != DataRowState.Deleted && goods.Columns.Contains(dr["Pr_Tab_List"].ToString())) values.Add(g[dr["Pr_Tab_List"].ToString()].ToString());
+                        if (g.RowState != DataRowState.Deleted && g["ago_name"].ToString().Trim() != "" && goods.Columns.Contains(dr["Pr_Tab_List"].ToString())) values.Add(g[dr["Pr_Tab_List"].ToString()].ToString());
                 }
                 else values.Add(dr["ord_value"].ToString());
                 string type = dr["Pr_Type"].ToString();
