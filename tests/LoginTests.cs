@@ -83,6 +83,8 @@ namespace ZennoRix.Tests
             Assert.True(Ui.Get<ToolStripMenuItem>(main, "TM_ludanchaxun").Enabled);
             main.Dispose();
 
+            // admin has every right, whatever is ticked.
+            DB.ExecuteNonQuery_ole("update UserInfo set User_Limit = ',2,' where User_UID = 'admin'");
             main = LogIn("admin", "admin");
             Assert.True(Ui.Get<ToolStripMenuItem>(main, "TM_ludan").Enabled);
             Ui.Click(main, "关于我们ToolStripMenuItem_Click");

@@ -95,6 +95,7 @@ namespace ZennoRix
 
                     CONST.User_Id = Convert.ToInt32(dr["User_Id"]);             //用户Id
                     CONST.User_Limit = dr["User_Limit"].ToString();             //权限
+                    Sys.IsAdmin = uid.Equals("admin", StringComparison.OrdinalIgnoreCase);
                     CONST.Com_Short = dr["Com_Short"].ToString();               //公司名称简称
                     CONST.Sub_Short = dr["Sub_Short"].ToString();               //网点简称
 
