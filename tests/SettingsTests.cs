@@ -20,6 +20,9 @@ namespace ZennoRix.Tests
                 Assert.Equal(new[] { "请输入公司简称！" }, Ui.Click(f, "button_Save_Click"));
                 Ui.Set(f, "Com_Name", "郑州分公司");
                 Ui.Set(f, "Com_Short", "ZZ");
+                Assert.Equal(new[] { "请勿输入非数字" }, Ui.Run(() => Ui.Set(f, "Com_goobx_Ra", "x")));
+                Ui.Set(f, "Com_goobx_Ra", "0.005");
+                Ui.Set(f, "Com_HK_Ra", "0.02");
                 Ui.Click(f, "button_Save_Click");
             });
             Ui.Click(list, "buttonStr1_Click");
@@ -28,20 +31,28 @@ namespace ZennoRix.Tests
             Ui.OnDialog("ComInfo", f =>
             {
                 Assert.Equal("ZZ", Ui.Get<Control>(f, "Com_Short").Text);
+                Assert.Equal("0.02", Ui.Get<Control>(f, "Com_HK_Ra").Text);
                 Ui.Set(f, "Com_Tel", "0371-2");
+                Ui.Set(f, "Com_HK_Ra", "0.015");
                 Ui.Click(f, "button_Save_Click");
             });
             Ui.Click(list, "buttonStr2_Click");
             DataRow com = DB.ExecuteDataTable_ole("select * from Company where Com_ID = 2").Rows[0];
             Assert.Equal("0371-2", com["Com_Tel"]);
-            Assert.Equal(0.0, com["Com_HK_Ra"]);
+            Assert.Equal(0.015, com["Com_HK_Ra"]);
 
             DB.ExecuteNonQuery_ole("insert into SubCompany (Sub_ComID, Sub_Name, Sub_Short) values (2, '郑州站', '01')");
             DB.ExecuteNonQuery_ole("insert into UserInfo (User_ComID, User_SubID, User_Name, User_UID, User_Pwd, User_Limit) values (2, 2, '郑州员工', 'zz', '1', ',1,')");
             main.Dispose();
-            LoginTests.LogIn("zz", "1");
+            Main zz = LoginTests.LogIn("zz", "1");
             Assert.Equal(2, CONST.User_ComId);
             Assert.Equal("ZZ", CONST.Com_Short);
+            Ui.Click(zz, "录入托单ToolStripMenuItem_Click");
+            Form order = Ui.Open("tuodan_add");
+            Ui.Set(order, "ord_goobzRmb", "1000");
+            Ui.Set(order, "ord_HKRmb", "2000");
+            Assert.Equal("5", Ui.Get<Control>(order, "ord_goobxRmb").Text);
+            Assert.Equal("30", Ui.Get<Control>(order, "ord_HKsxfRmb").Text);
         }
 
         [Fact]
