@@ -34,7 +34,7 @@ namespace ZennoRix.Tests
             return (string)DB.ExecuteScalar_ole("select load_sn from Loads order by load_id desc");
         }
 
-        /// <summary>发车确认 with amounts entered for the first station and the truck.</summary>
+        /// <summary>发车确认 with amounts entered for the first station and the truck, collections handed to company 2, the loading list printed.</summary>
         private static void Confirm(Form check)
         {
             DataGridView grid = Grid(check);
@@ -42,7 +42,8 @@ namespace ZennoRix.Tests
             grid.Rows[0].Cells["jcz_FW_rmb"].Value = 20.0;
             Ui.Set(check, "load_yunRmb", "800");
             Ui.Set(check, "load_limit_time", "2天");
-            Assert.Equal(new[] { "请确认数据的正确，确定发车？", "发车成功！是否打印装车清单？" }, Ui.Click(check, "button_next_Click", DialogResult.Yes, DialogResult.No));
+            Ui.Get<ComboBox>(check, "load_hd_comid").SelectedValue = 2;
+            Assert.Equal(new[] { "请确认数据的正确，确定发车？", "发车成功！是否打印装车清单？" }, Ui.Click(check, "button_next_Click"));
         }
 
         [Fact]
@@ -68,6 +69,9 @@ namespace ZennoRix.Tests
             Assert.Equal(2, load["load_ordNum"]);
             Assert.Equal(0.53, Math.Round((double)load["load_wt"], 2));
             Assert.Equal(20.0, load["load_FW_Rmb"]);
+            Assert.Equal(2, load["load_hd_comid"]);
+            Assert.NotNull(Ui.Open("Load_Ord_print"));
+            Assert.Null(Ui.Open("Load_Print"));
             DataRow jcz = Assert.Single(DB.ExecuteDataTable_ole("select * from JczInfo where jcz_load_sn = ?", sn).Select());
             Assert.Equal(2, jcz["jcz_subid_D"]);
             Assert.Equal(300.0, jcz["jcz_yingfRmb"]);

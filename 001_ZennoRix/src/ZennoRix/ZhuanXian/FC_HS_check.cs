@@ -10,7 +10,8 @@ namespace ZennoRix.ZhuanXian
     /// <summary>
     /// 发车确认: the load's orders summed per receiving station (ZhuanXian.Get_HS_check_PZD_JCZ_mx),
     /// the amounts the user enters per station and for the truck; confirming writes one JczInfo
-    /// row per station, the load's fees and totals with load_flag 5, and moves its orders on to 5.
+    /// row per station, the load's fees, totals and the company the driver hands collections and
+    /// receipts to, with load_flag 5, and moves its orders on to 5.
     /// </summary>
     public class FC_HS_check : Cyrovan.FormStr
     {
@@ -22,6 +23,7 @@ namespace ZennoRix.ZhuanXian
         private readonly TextBox[] feeBoxes = new TextBox[5];
         private readonly TextBox load_limit_time = new Cyrovan.TextBoxStr { Name = "load_limit_time" };
         private readonly TextBox load_other = new Cyrovan.TextBoxStr { Name = "load_other" };
+        private readonly Cyrovan.comboBoxStr load_hd_comid = new Cyrovan.comboBoxStr { Name = "load_hd_comid", DropDownStyle = ComboBoxStyle.DropDownList };
         /// <summary>The amounts entered per station, in the grid's input cells.</summary>
         private static readonly string[] inputs = { "jcz_yingfRmb", "jcz_yifRmb", "jcz_carDfRmb", "jcz_FW_rmb" };
 
@@ -52,6 +54,13 @@ namespace ZennoRix.ZhuanXian
             Controls.Add(new Label { Text = "发车时间", Location = new Point(5, 318), Size = new Size(95, 18), TextAlign = ContentAlignment.TopRight });
             load_sendTime.Location = new Point(102, 314);
             Controls.Add(load_sendTime);
+            Controls.Add(new Label { Text = "司机直送的货款及回单交", Location = new Point(305, 318), Size = new Size(150, 18), TextAlign = ContentAlignment.TopRight });
+            load_hd_comid.Location = new Point(457, 314);
+            load_hd_comid.Size = new Size(200, 20);
+            load_hd_comid.DataSource = new Fun().Get_ComSelect();
+            load_hd_comid.DisplayMember = "Com_Name";
+            load_hd_comid.ValueMember = "Com_ID";
+            Controls.Add(load_hd_comid);
             Controls.Add(new Label { Text = "备注", Location = new Point(5, 346), Size = new Size(95, 18), TextAlign = ContentAlignment.TopRight });
             load_other.Location = new Point(102, 342);
             load_other.Size = new Size(640, 21);
@@ -143,15 +152,15 @@ namespace ZennoRix.ZhuanXian
             for (int i = 0; i < loadFees.Length; i++) values[i] = Convert.ToDouble(feeBoxes[i].Text);
             DB.ExecuteNonQuery_ole("update Loads set " + string.Join("=?,", loadFees) + "=?, load_flag=5, load_sendTime=?, load_send_userId=?, "
                 + "load_limit_time=?, load_other=?, load_ordNum=?, load_num=?, load_wt=?, load_vol=?, load_ord_chunRmbSum=?, load_ord_zzfRmbSum=?, "
-                + "load_zisongtfRmb=?, load_FW_Rmb=? where load_sn=?",
+                + "load_zisongtfRmb=?, load_FW_Rmb=?, load_hd_comid=? where load_sn=?",
                 values[0], values[1], values[2], values[3], values[4], load_sendTime.Value, CONST.User_Id, Ini.left(load_limit_time.Text), Ini.left(load_other.Text),
                 sums["ord_num"], sums["num"], sums["wt"], sums["vol"], Sum(dt, "ord_chunRmbi"), Sum(dt, "ord_HSzzRmb"), Sum(dt, "ord_arriveRmbz"),
-                Sum(dt, "jcz_FW_rmb"), load_sn);
+                Sum(dt, "jcz_FW_rmb"), Convert.ToInt32(load_hd_comid.SelectedValue), load_sn);
             DB.ExecuteNonQuery_ole("update i_order set ord_ifs=5 where ord_load_id = ?", load_sn);
 
             if (MessageBox.Show("发车成功！是否打印装车清单？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                Form f = new Load_Print(load_sn);
+                Form f = new Load_Ord_print(load_sn);
                 f.Show();
             }
             Close();
