@@ -175,6 +175,14 @@ namespace ZennoRix.Tests
             Assert.Equal(sn, DB.ExecuteScalar_ole("select ord_load_id from i_order where ord_id = 3"));
         }
     
+        /// <summary>Each field the report's order data set declares is a column the trunk's query gives.</summary>
+        private static void AllGiven(string report, string sn)
+        {
+            DataTable data = new CALMENO.ZhuanXian().Get_Load_ord_Mx(sn);
+            string head = report.Split('\n').First(l => l.StartsWith("[ZennoRix_ShuJuYuan_Load] "));
+            foreach (string field in head.Trim().Split(' ')[1].Split('\t')) Assert.True(data.Columns.Contains(field), field);
+        }
+
         [Fact]
         public void PrintTheLoadingListFeesContractAndLoadingSheet()
         {
@@ -185,6 +193,7 @@ namespace ZennoRix.Tests
             Assert.Contains("豫A12345", pzd);
             Assert.Contains("\t张三\t", pzd);
             Assert.Contains("\t李四\t", pzd);
+            AllGiven(pzd, sn);
             Ui.Click(adjust, "buttonStr3_Click");
             Confirm(Ui.Open("FC_HS_check"));
 
@@ -193,13 +202,14 @@ namespace ZennoRix.Tests
             Ui.Click(list, "button_show_Click");
             Form show = Ui.Open("Load_Show");
             Ui.Click(show, "buttonStr5_Click");
-            string loads = Report(Ui.Open("Load_Print"));
-            Assert.Contains("800", loads.Split(new[] { "load_yunRmb: " }, StringSplitOptions.None)[1].Split((char)10)[0]);
-            Assert.Contains("郑州东站\t300", loads);
+            string fees = Report(Ui.Open("Load_Print"));
+            Assert.Contains("800", fees.Split(new[] { "load_yunRmb: " }, StringSplitOptions.None)[1].Split((char)10)[0]);
+            Assert.Contains("郑州东站\t300", fees);
             Ui.Click(show, "buttonStr1_Click");
-            string fees = Report(Ui.Open("Load_Ord_print"));
-            Assert.Contains("赵师傅", fees);
-            Assert.Equal(2, fees.Split('\n').Count(l => l.StartsWith("郑州东站\t")));
+            string loading = Report(Ui.Open("Load_Ord_print"));
+            Assert.Contains("赵师傅", loading);
+            Assert.Equal(2, loading.Split('\n').Count(l => l.StartsWith("郑州东站\t")));
+            AllGiven(loading, sn);
             Ui.Click(show, "buttonStr6_Click");
             string contract = Report(Ui.Open("Load_Contract_Print"));
             Assert.Contains("豫A12345", contract);
