@@ -89,6 +89,18 @@ namespace ZennoRix.Tests
             Tick(Grid(select), "选择", 1);
             Ui.Click(select, "button_next_Click");
             Assert.Equal(2, DB.ExecuteScalar_ole("select count(*) from i_order where ord_load_id = ?", sn));
+
+            // Removing every order left dissolves the load.
+            change = Screen("发货调整ToolStripMenuItem_Click");
+            Pick(Grid(change), "LoadSN", sn);
+            Ui.Click(change, "buttonStr1_Click");
+            main2 = Ui.Open("XxFhChangeMain");
+            Ui.Run(() => main2.Show());
+            Tick(Grid(main2), "减货", 1, 3);
+            Assert.Equal(new[] { "确定要减去选中的货物？", "执行完毕！" }, Ui.Click(main2, "buttonStr1_Click"));
+            Assert.Equal(0, DB.ExecuteScalar_ole("select count(*) from Loads_Xx"));
+            Assert.Equal(0, DB.ExecuteScalar_ole("select count(*) from i_order where ord_load_id = ?", sn));
+            Assert.True(main2.IsDisposed);
         }
 
         [Fact]

@@ -274,8 +274,6 @@ namespace ZennoRix.XiaXian
                         // the change, the rows are gone from the screen but the database is
                         // untouched.
                         Grid.Rows.Remove(Grid.Rows[r]);
-                        // A removed row no longer counts as ticked.
-                        ord_count--;
                     }
                 }
                 string cc = "SELECT Load_Bz FROM Loads_Xx WHERE (LoadSn = '" + Esc(LoadSn) + "')";
@@ -330,6 +328,8 @@ namespace ZennoRix.XiaXian
                     }
                     MessageBox.Show("执行完毕！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Question);
                 }
+                // The ticked rows are gone from the grid, so none counts as ticked for the next press.
+                ord_count = 0;
             }
         }
 
