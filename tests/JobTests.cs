@@ -28,6 +28,22 @@ namespace ZennoRix.Tests
 
         protected static DataGridView Grid(Form f) { return Ui.Get<DataGridView>(f, "Grid"); }
 
+        /// <summary>
+        /// The screen's list, once drawn, stops painting: nothing it draws asks for another paint
+        /// (an idle screen that repaints without end starves its own dialogs). Returns the grid.
+        /// </summary>
+        internal static DataGridView Settles(Form f)
+        {
+            DataGridView grid = Grid(f);
+            int paints = 0;
+            // Hidden past a ceiling, so that a list that repaints without end lets the wait end.
+            grid.Paint += delegate { if (++paints > 20) grid.Hide(); };
+            grid.Invalidate();
+            for (int i = 0; i < 30; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            Assert.InRange(paints, 1, 10);
+            return grid;
+        }
+
         /// <summary>Ticks the check box column of these orders' rows.</summary>
         protected static void Tick(DataGridView grid, string column, params int[] ordIds)
         {

@@ -137,7 +137,7 @@ namespace ZennoRix.Tests
         public void RecordCollectionsAndPayOutOneByOneAndSeveral()
         {
             Form luru = Screen("货款录入ToolStripMenuItem_Click");
-            Pick(Grid(luru), "ord_id", 1);
+            Pick(Settles(luru), "ord_id", 1);
             Ui.OnDialog("HK_LuRu_One", f =>
             {
                 Ui.Set(f, "oac_HKyishouRmb", "1000");
@@ -151,7 +151,7 @@ namespace ZennoRix.Tests
             Assert.Equal(0.0, DB.ExecuteScalar_ole("select sum(oac_HKDRmb) from ord_acc"));
 
             Form fk = Screen("货款放款ToolStripMenuItem_Click");
-            Pick(Grid(fk), "ord_id", 1);
+            Pick(Settles(fk), "ord_id", 1);
             Ui.OnDialog("HK_FangKuan_One", f =>
             {
                 Ui.Set(f, "oac_HK_benci_Rmb", "1000");
@@ -165,7 +165,7 @@ namespace ZennoRix.Tests
             Assert.Equal(0.0, DB.ExecuteScalar_ole("select sum(oac_HKFRmb) from ord_acc"));
 
             Form query = Screen("货款查询ToolStripMenuItem_Click");
-            Pick(Grid(query), "ord_id", 2);
+            Pick(Settles(query), "ord_id", 2);
             Ui.OnDialog("HK_Show", f =>
             {
                 Assert.Equal("1000", Ui.Get<Control>(f, "oac_HKyifangRmb").Text);

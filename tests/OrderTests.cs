@@ -145,8 +145,9 @@ namespace ZennoRix.Tests
             new CALMENO.BuDing().Set_ExecuteBuding(1);
             Ui.Click(main, "托单结算ToolStripMenuItem_Click");
             Form list = Ui.Get<Form>(main, "window");
-            DataGridView grid = Ui.Get<DataGridView>(list, "Grid");
+            DataGridView grid = Settles(list);
             Assert.Equal(2, grid.Rows.Count);
+            Assert.Equal(2, grid.Rows[1].Cells[0].Value);
             grid.Rows[0].Selected = true;
             Ui.OnDialog("ord_one", f =>
             {
@@ -164,10 +165,10 @@ namespace ZennoRix.Tests
 
             Ui.Click(main, "客户结算ToolStripMenuItem_Click");
             Form clients = Ui.Get<Form>(main, "window");
-            foreach (DataGridViewRow r in Ui.Get<DataGridView>(clients, "Grid").Rows) r.Selected = r.Cells["cli_ID"].Value.Equals(3);
+            foreach (DataGridViewRow r in Settles(clients).Rows) r.Selected = r.Cells["cli_ID"].Value.Equals(3);
             Ui.Click(clients, "button_next_Click");
             Form mine = main.MdiChildren[main.MdiChildren.Length - 1];
-            DataGridView rows = Ui.Get<DataGridView>(mine, "Grid");
+            DataGridView rows = Settles(mine);
             Assert.Equal("李四", Assert.Single(((DataTable)rows.DataSource).Select())["cli_name"]);
         }
     }

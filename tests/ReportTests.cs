@@ -44,7 +44,7 @@ namespace ZennoRix.Tests
                 Ui.Get<ComboBox>(report, "Select_Zykh").SelectedIndex = 1;
                 Ui.Click(report, "button_ChaXun_Click");
             }
-            DataTable dt = (DataTable)Ui.Get<DataGridView>(report, "Grid").DataSource;
+            DataTable dt = (DataTable)Settles(report).DataSource;
             DataRow[] rows = dt.Select(countColumn + " IS NOT NULL");
             Assert.Equal(count, rows.Sum(r => Convert.ToInt32(r[countColumn])));
             Assert.Equal(sum, rows.Sum(r => Convert.ToDouble(r[sumColumn])), 2);

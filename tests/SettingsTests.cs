@@ -125,7 +125,7 @@ namespace ZennoRix.Tests
             Pick(Grid(list), "User_ID", 2);
             Ui.OnDialog("User_Limit", f =>
             {
-                foreach (DataGridViewRow r in Grid(f).Rows)
+                foreach (DataGridViewRow r in Settles(f).Rows)
                     r.Cells["xuanze"].Value = r.Cells["id"].Value.ToString() == "1" || r.Cells["id"].Value.ToString() == "94";
                 Ui.Click(f, "button_Save_Click");
             });

@@ -36,7 +36,7 @@ namespace ZennoRix.BangZhu
             this.Grid.RowTemplate.Height = 23;
             this.Grid.Size = new System.Drawing.Size(641, 379);
             this.Grid.TabIndex = 10;
-            this.Grid.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.Grid_RowPostPaint);
+            this.Grid.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.Grid_DataBindingComplete);
             // 
             // panel1
             // 

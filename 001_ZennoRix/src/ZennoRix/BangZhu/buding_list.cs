@@ -112,9 +112,9 @@ namespace ZennoRix.BangZhu
         /// <summary>
         /// 未更新状态标红
         /// </summary>
-        private void Grid_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+        private void Grid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
-            // Every row is recoloured on each row paint; a null status cell would throw here.
+            // Every row is recoloured once the list is bound; a null status cell would throw here.
             foreach (DataGridViewRow tmprows in Grid.Rows)
             {
                 if (tmprows.Cells["menu_ifdel"].Value.ToString() == "未更新") {

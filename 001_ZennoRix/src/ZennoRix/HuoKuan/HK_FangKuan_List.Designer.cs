@@ -149,7 +149,7 @@ namespace ZennoRix.HuoKuan
             this.Grid.Size = new System.Drawing.Size(693, 390);
             this.Grid.TabIndex = 3;
             this.Grid.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.Grid_CellDoubleClick);
-            this.Grid.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.Grid_RowPostPaint);
+            this.Grid.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.Grid_DataBindingComplete);
             // 
             // button_SelectAll
             // 

@@ -117,7 +117,7 @@ namespace ZennoRix.HuoKuan
             e1.ReadOnly = true; //只读
             this.Grid.Columns.Add(e1);
 
-            // Name and data field are both "zhuangtai"; the row painting and colouring depend on
+            // Name and data field are both "zhuangtai"; the row numbering and colouring depend on
             // that name.
             e1 = new DataGridViewTextBoxColumn();
             e1.Name = "zhuangtai";
@@ -184,10 +184,10 @@ namespace ZennoRix.HuoKuan
         }
 
         /// <summary>
-        /// Runs after every row paint but walks all rows, rewriting the row numbers into column 0
-        /// and resetting colours.
+        /// Runs once the list is bound and walks all rows, writing the row numbers into column 0
+        /// and setting colours.
         /// </summary>
-        private void Grid_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+        private void Grid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         { 
             foreach (DataGridViewRow r in Grid.Rows)
             { 

@@ -54,7 +54,7 @@ namespace ZennoRix.HuoKuan
 
             dgvc = new System.Windows.Forms.DataGridViewTextBoxColumn();
             // This column and the status column below are the only ones whose Name is a code
-            // identifier, with the caption in HeaderText; the save loop and the paint handler look
+            // identifier, with the caption in HeaderText; the save loop and the binding handler look
             // them up by that Name.
             dgvc.Name = "ord_sn";
             dgvc.HeaderText = "托单号";
@@ -194,10 +194,10 @@ namespace ZennoRix.HuoKuan
             }
         }
 
-        private void Grid_RowPostPaint(object sender, System.Windows.Forms.DataGridViewRowPostPaintEventArgs e)
+        private void Grid_DataBindingComplete(object sender, System.Windows.Forms.DataGridViewBindingCompleteEventArgs e)
         {
-            // Every row is recoloured each time any single row is painted; a null status value
-            // would throw here.
+            // Every row is recoloured once the list is bound; a null status value would throw
+            // here.
             foreach (System.Windows.Forms.DataGridViewRow r in Grid.Rows)
             {
                 // Red marks payments not yet collected and blue marks those ready for release; any
@@ -344,7 +344,7 @@ namespace ZennoRix.HuoKuan
             this.Grid.RowTemplate.Height = 23;
             this.Grid.Size = new System.Drawing.Size(739, 386);
             this.Grid.TabIndex = 4;
-            this.Grid.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.Grid_RowPostPaint);
+            this.Grid.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.Grid_DataBindingComplete);
             // 
             // HK_FangKuan_More
             // 

@@ -223,7 +223,7 @@ namespace ZennoRix.HuoKuan
             }
         }
 
-        private void Grid_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+        private void Grid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             foreach (DataGridViewRow row in this.Grid.Rows)
             {
@@ -355,7 +355,7 @@ namespace ZennoRix.HuoKuan
             this.Grid.Size = new Size(0x2b5, 0x1a1);
             this.Grid.TabIndex = 2;
             this.Grid.CellDoubleClick += new DataGridViewCellEventHandler(this.Grid_CellDoubleClick);
-            this.Grid.RowPostPaint += new DataGridViewRowPostPaintEventHandler(this.Grid_RowPostPaint);
+            this.Grid.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.Grid_DataBindingComplete);
             base.AutoScaleDimensions = new SizeF(6f, 12f);
             base.AutoScaleMode = AutoScaleMode.Font;
             base.ClientSize = new Size(0x30a, 0x1db);

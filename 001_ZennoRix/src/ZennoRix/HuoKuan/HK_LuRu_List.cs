@@ -157,7 +157,7 @@ namespace ZennoRix.HuoKuan
                     "提示", MessageBoxButtons.OK, MessageBoxIcon.Question);
         }
 
-        private void Grid_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+        private void Grid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             foreach (DataGridViewRow dgvr in this.Grid.Rows)
             {

@@ -158,7 +158,7 @@ namespace ZennoRix.JieSuan
             this.Grid.Size = new System.Drawing.Size( 740, 380 );
             this.Grid.TabIndex = 7;
             this.Grid.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler( this.Grid_CellDoubleClick );
-            this.Grid.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler( this.Grid_RowPostPaint );
+            this.Grid.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler( this.Grid_DataBindingComplete );
             // 
             // panel1
             // 
@@ -496,7 +496,7 @@ namespace ZennoRix.JieSuan
             }
         }
 
-        private void Grid_RowPostPaint( object sender, DataGridViewRowPostPaintEventArgs e )
+        private void Grid_DataBindingComplete( object sender, DataGridViewBindingCompleteEventArgs e )
         {
             foreach ( DataGridViewRow row in Grid.Rows )
             {

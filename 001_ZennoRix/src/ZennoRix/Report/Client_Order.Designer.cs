@@ -390,7 +390,7 @@ namespace ZennoRix.Report
             this.Grid.RowTemplate.Height = 23;
             this.Grid.Size = new System.Drawing.Size(759, 103);
             this.Grid.TabIndex = 9;
-            this.Grid.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.Grid_RowPostPaint);
+            this.Grid.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.Grid_DataBindingComplete);
             // 
             // Client_Order
             // 

@@ -24,7 +24,7 @@ namespace ZennoRix.Report
             Grid.MultiSelect = false;
             Grid.RowHeadersWidth = 20;
 
-            // The rank column has no DataPropertyName. Grid_RowPostPaint fills it, and
+            // The rank column has no DataPropertyName. Grid_DataBindingComplete fills it, and
             // AutoGenerateColumns being false keeps the table's other columns out of the grid.
             DataGridViewColumn DGVC = new DataGridViewTextBoxColumn();
             DGVC.Name = "排名";
@@ -412,7 +412,7 @@ namespace ZennoRix.Report
         }
         #endregion
 
-        private void Grid_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+        private void Grid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             foreach (DataGridViewRow r in this.Grid.Rows)
             {

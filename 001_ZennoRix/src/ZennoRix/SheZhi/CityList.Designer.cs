@@ -116,7 +116,7 @@ partial class CityList
             this.Grid.RowTemplate.Height = 23;
             this.Grid.Size = new System.Drawing.Size(610, 319);
             this.Grid.TabIndex = 1;
-            this.Grid.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.Grid_RowPostPaint);
+            this.Grid.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.Grid_DataBindingComplete);
             // 
             // panel1
             // 

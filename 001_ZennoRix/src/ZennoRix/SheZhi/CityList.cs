@@ -109,11 +109,11 @@ namespace ZennoRix.SheZhi
         }
 
         /// <summary>
-        /// Renumbers every row on each row's paint, so the first column always shows 1..N in
+        /// Renumbers every row once the list is bound, so the first column always shows 1..N in
         /// current display order; column 0 has no DataPropertyName, so the value is never taken
         /// from the data source.
         /// </summary>
-        private void Grid_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+        private void Grid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             foreach (DataGridViewRow dgr in Grid.Rows)
             {

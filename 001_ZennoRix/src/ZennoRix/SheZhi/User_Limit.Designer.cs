@@ -36,7 +36,7 @@ namespace ZennoRix.SheZhi
             this.Grid.Size = new System.Drawing.Size(689, 380);
             this.Grid.TabIndex = 8;
             this.Grid.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.Grid_CellDoubleClick);
-            this.Grid.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.Grid_RowPostPaint);
+            this.Grid.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.Grid_DataBindingComplete);
             // 
             // panel1
             // 

@@ -127,7 +127,7 @@ namespace ZennoRix.SheZhi
                 r.Cells["xuanze"].Value = true;
             }
         }
-        private void Grid_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+        private void Grid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             //序号循环
             foreach (DataGridViewRow r in Grid.Rows)
