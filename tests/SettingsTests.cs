@@ -183,8 +183,9 @@ namespace ZennoRix.Tests
             Ui.Click(list, "button_select_Click");
             Assert.Equal("ZG01Z1", Grid(list).Rows[0].Cells["关联单号"].Value);
             Assert.Equal(1, Grid(list).Rows.Count);
-            string xls = Ui.FileName = Path.Combine(dir, "log.xls");
+            Ui.FileName = dir + "/";
             Assert.Equal(new[] { "保存完毕！" }, Ui.Click(list, "button_Export_Click"));
+            string xls = Assert.Single(Directory.GetFiles(dir, "系统日志_*_*.xls"));
             Assert.Contains("ZG01Z1", Xls.Cell(xls, 1, 1) + Xls.Cell(xls, 1, 2));
         }
 

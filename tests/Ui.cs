@@ -12,7 +12,7 @@ namespace ZennoRix.Tests
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
-        /// <summary>The file name the next file dialog is given (then Save or Open is pressed).</summary>
+        /// <summary>The file name the next file dialog is given (then Save or Open is pressed); a folder ending in '/' keeps the offered name.</summary>
         public static string FileName;
 
         /// <summary>What the message boxes of the last Run said.</summary>
@@ -85,7 +85,7 @@ namespace ZennoRix.Tests
                 if (c.GetType() == typeof(ComboBox)) name = c;
                 if (c is Button && (c.Text == "Save" || c.Text == "Open" || c.Text == "OK")) ok = c;
             }
-            name.Text = FileName;
+            name.Text = FileName.EndsWith("/") ? FileName + name.Text : FileName;
             FileName = null;
             ((Button)ok).PerformClick();
         }

@@ -387,7 +387,7 @@ namespace ZennoRix.HuiDan {
 
             SaveFileDialog saveFile = new SaveFileDialog();
             saveFile.Filter = "Excel文件(*.xls)|*.xls";
-            saveFile.FileName = "回单查询_" + s_date + "_" + e_date;
+            saveFile.FileName = ("回单查询_" + s_date + "_" + e_date).Replace('/', '-');
             saveFile.RestoreDirectory = true;
             if (saveFile.ShowDialog() == DialogResult.OK) {
                 try {

@@ -538,7 +538,7 @@ namespace ZennoRix.HuiDan
 
             var dialog = new SaveFileDialog();
             dialog.Filter = "Excel文件(*.xls)|*.xls";
-            dialog.FileName = "发货回单_" + A_date1 + "_" + B_date1;
+            dialog.FileName = ("发货回单_" + A_date1 + "_" + B_date1).Replace('/', '-');
             dialog.RestoreDirectory = true;
 
             if (dialog.ShowDialog() == DialogResult.OK)

@@ -306,7 +306,7 @@ namespace ZennoRix.HuiDan
             else { is_show_hdzero = false; }
             SaveFileDialog d = new SaveFileDialog();
             d.Filter = "Excel文件(*.xls)|*.xls";
-            d.FileName = "客户返单_" + datetimeA + "_" + datetimeB;
+            d.FileName = ("客户返单_" + datetimeA + "_" + datetimeB).Replace('/', '-');
             d.RestoreDirectory = true;
             if (d.ShowDialog() == DialogResult.OK)
             {

@@ -168,7 +168,7 @@ namespace ZennoRix.HuoKuan
             }
             SaveFileDialog dialog = new SaveFileDialog();
             dialog.Filter = "Excel文件(*.xls)|*.xls";
-            dialog.FileName = "代收货款_" + str + "_" + str2;
+            dialog.FileName = ("代收货款_" + str + "_" + str2).Replace('/', '-');
             dialog.RestoreDirectory = true;
             if (dialog.ShowDialog() == DialogResult.OK)
             {

@@ -328,7 +328,7 @@ namespace ZennoRix.JieSuan
             SaveFileDialog saveDlg = new SaveFileDialog();
             saveDlg.Filter = "Excel文件(*.xls)|*.xls";
             // The suggested file name carries the dates in short date form.
-            saveDlg.FileName = "往来对帐_" + dateA + "_" + dateB;
+            saveDlg.FileName = ("往来对帐_" + dateA + "_" + dateB).Replace('/', '-');
             saveDlg.RestoreDirectory = true;
 
             if (saveDlg.ShowDialog() == DialogResult.OK)

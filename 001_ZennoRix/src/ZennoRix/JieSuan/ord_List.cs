@@ -524,7 +524,7 @@ namespace ZennoRix.JieSuan
 
             SaveFileDialog ofd = new SaveFileDialog();
             ofd.Filter = "Excel文件(*.xls)|*.xls";
-            ofd.FileName = "未结托单_" + A_str + "_" + B_str;
+            ofd.FileName = ("未结托单_" + A_str + "_" + B_str).Replace('/', '-');
             ofd.RestoreDirectory = true;
             if ( ofd.ShowDialog() == DialogResult.OK )
             {

@@ -92,12 +92,12 @@ namespace ZennoRix.LogInfo
         {
             string select_da = A_date.Value.ToShortDateString();
             string select_db = B_date.Value.ToShortDateString();
-            // The file name is built from both date strings; a culture whose short date contains
-            // '/' would produce a path with extra folders.
+            // The file name is built from both date strings, with a short date's '/' made '-' so
+            // that it stays one file name.
             string tmp_linksn = Ini.left(TextBox_sn.Text);
             SaveFileDialog oSaveFileDialog = new SaveFileDialog();
             oSaveFileDialog.Filter = "Excel文件(*.xls)|*.xls";
-            oSaveFileDialog.FileName = "系统日志_" + select_da + "_" + select_db;
+            oSaveFileDialog.FileName = ("系统日志_" + select_da + "_" + select_db).Replace('/', '-');
             oSaveFileDialog.RestoreDirectory = true;
             if (oSaveFileDialog.ShowDialog() == DialogResult.OK)
             {

@@ -429,7 +429,7 @@ namespace ZennoRix.Report
 
             SaveFileDialog save = new SaveFileDialog();
             save.Filter = "Excel文件(*.xls)|*.xls";
-            save.FileName = "发货客户排名_" + A_date + "_" + B_date;
+            save.FileName = ("发货客户排名_" + A_date + "_" + B_date).Replace('/', '-');
             save.RestoreDirectory = true;
             if (save.ShowDialog() == DialogResult.OK)
             {

@@ -435,7 +435,7 @@ namespace ZennoRix.Report
 			}
 			SaveFileDialog f_d = new SaveFileDialog();
 			f_d.Filter = "Excel文件(*.xls)|*.xls";
-			f_d.FileName = "发货客户动态分析_" + a_date + "_" + b_date;
+			f_d.FileName = ("发货客户动态分析_" + a_date + "_" + b_date).Replace('/', '-');
 			f_d.RestoreDirectory = true;
 			if(f_d.ShowDialog() == DialogResult.OK)
 			{

@@ -281,7 +281,7 @@ namespace ZennoRix.TuoDan
             }
             SaveFileDialog sfd = new SaveFileDialog();
             sfd.Filter = "Excel文件(*.xls)|*.xls";
-            sfd.FileName = "托运清单_" + ADate + "_" + BDate;
+            sfd.FileName = ("托运清单_" + ADate + "_" + BDate).Replace('/', '-');
             sfd.RestoreDirectory = true;
             if (sfd.ShowDialog() == DialogResult.OK)
             {

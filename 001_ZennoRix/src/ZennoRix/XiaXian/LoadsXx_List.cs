@@ -201,7 +201,7 @@ namespace ZennoRix.XiaXian
 
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
             saveFileDialog1.Filter = "Excel文件(*.xls)|*.xls";
-            saveFileDialog1.FileName = "下线装车单_" + X1 + "_" + X2;
+            saveFileDialog1.FileName = ("下线装车单_" + X1 + "_" + X2).Replace('/', '-');
             saveFileDialog1.RestoreDirectory = true;
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {

@@ -159,7 +159,7 @@ namespace ZennoRix.ZhuanXian
             }
             SaveFileDialog dialog = new SaveFileDialog {
                 Filter = "Excel文件(*.xls)|*.xls",
-                FileName = "专线装车单_" + str + "_" + str2,
+                FileName = ("专线装车单_" + str + "_" + str2).Replace('/', '-'),
                 RestoreDirectory = true
             };
             if (dialog.ShowDialog() == DialogResult.OK)
