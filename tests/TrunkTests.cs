@@ -42,6 +42,7 @@ namespace ZennoRix.Tests
             grid.Rows[0].Cells["jcz_FW_rmb"].Value = 20.0;
             Ui.Set(check, "load_yunRmb", "800");
             Ui.Set(check, "load_limit_time", "2天");
+            Ui.Set(check, "load_other", "小心轻放");
             Ui.Get<ComboBox>(check, "load_hd_comid").SelectedValue = 2;
             Assert.Equal(new[] { "请确认数据的正确，确定发车？", "发车成功！是否打印装车清单？" }, Ui.Click(check, "button_next_Click"));
         }
@@ -213,6 +214,7 @@ namespace ZennoRix.Tests
             Ui.Click(show, "buttonStr6_Click");
             string contract = Report(Ui.Open("Load_Contract_Print"));
             Assert.Contains("豫A12345", contract);
+            Assert.Contains("六、备注事项： 小心轻放", contract);
             Assert.DoesNotContain("not defined", contract);
 
             string empty = Load(Screen("货物配载ToolStripMenuItem_Click"), 2, 3);

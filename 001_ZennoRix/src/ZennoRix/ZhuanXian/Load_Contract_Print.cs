@@ -47,7 +47,7 @@ namespace ZennoRix.ZhuanXian
             string str18 = row["load_wt"].ToString();
             string str19 = "    一、 甲方委托乙方运送货物共计 " + str17 + " 件（详见\"装车清单\"），约 " + str18 + " 吨，由 " + str5 + " 运至 " + str7 + "， 装车单号：" + this.load_sn + "，于 " + Convert.ToDateTime(str8).ToLongDateString() + " 发车，预计 " + str9 + " 小时到达并卸货。";
             string str20 = "    五、 双方商定的全程运费为￥" + str10 + "元（具体付款方式请查看\"装车清单\"）， 预付￥" + str13 + "元，自送提付￥" + str11 + "元，到付共￥" + str12 + "元，回单付￥" + str14 + "元，凭合同及装车清单进行结算。";
-            string str21 = "    六、备注事项： ";
+            string str21 = "    六、备注事项： " + str16;
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { 
                 new ReportParameter("Com_MainName", str4), new ReportParameter("Com_Tel", str6), new ReportParameter("DriName", str2), new ReportParameter("DriTel", str3), new ReportParameter("CarNum", str), new ReportParameter("line_1", str19), new ReportParameter("line_5", str20), new ReportParameter("line_6", str21)
              });
