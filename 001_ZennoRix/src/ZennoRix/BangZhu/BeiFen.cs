@@ -91,6 +91,10 @@ namespace ZennoRix.BangZhu
                 thread.Start();
                 string sourceFileName = CONST.SystemPath + @"/main.mdb";
                 string destFileName = @"D:\zennorix888_backup";
+                if (Path.IsPathRooted(destFileName) && !Directory.Exists(Path.GetPathRoot(destFileName)))
+                {
+                    destFileName = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "zennorix888_backup");
+                }
                 if (!Directory.Exists(destFileName))
                 {
                     Directory.CreateDirectory(destFileName);
