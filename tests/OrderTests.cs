@@ -152,6 +152,14 @@ namespace ZennoRix.Tests
             Ui.OnDialog("ord_one", f =>
             {
                 Assert.Equal("80.00", Ui.Get<Control>(f, "oac_oweRmb").Text);
+                Ui.Set(f, "oac_oweRmb_N", "79.9");
+                Assert.Equal(new[] { "确定保存吗？" }, Ui.Click(f, "button_Save_Click").GetRange(0, 1));
+            });
+            Ui.Click(list, "button_one_Click");
+            grid.Rows[0].Selected = true;
+            Ui.OnDialog("ord_one", f =>
+            {
+                Assert.Equal("0.10", Ui.Get<Control>(f, "oac_oweRmb").Text);
                 Ui.Click(f, "button_SetFill_Click");
                 Ui.Get<CheckBox>(f, "Oac_JS_End").Checked = true;
                 Assert.Equal(new[] { "确定结算完毕吗？" }, Ui.Click(f, "button_Save_Click").GetRange(0, 1));
@@ -161,7 +169,7 @@ namespace ZennoRix.Tests
             Assert.Equal(0.0, acc["oac_oweRmb"]);
             Assert.Equal(1, acc["Oac_JS_FuserID"]);
             Assert.Equal(1, grid.Rows.Count);
-            Assert.Equal(1, DB.ExecuteScalar_ole("select count(*) from loginfo where log_ltpid = 110"));
+            Assert.Equal(2, DB.ExecuteScalar_ole("select count(*) from loginfo where log_ltpid = 110"));
 
             Ui.Click(main, "客户结算ToolStripMenuItem_Click");
             Form clients = Ui.Get<Form>(main, "window");

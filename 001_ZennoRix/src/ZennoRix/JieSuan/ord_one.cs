@@ -261,11 +261,11 @@ namespace ZennoRix.JieSuan
             // negative amount.
             sql= " update ord_acc set"+
                 sql_Oac_JS+
-                " oac_oweRmb =" + ((ord_oweRmb1 - oac_oweRmb_Y1) - oac_oweRmb_N1).ToString() +
-                " ,oac_HKsxfFRmb=" + ((ord_HKsxfRmb1 - oac_HKsxfFRmb_Y1) - oac_HKsxfFRmb_N1).ToString() +
-                " ,oac_rebateRmb=" + ((ord_rebateRmb1 - oac_rebateRmb_Y1) - oac_rebateRmb_N1).ToString() +
-                " ,oac_backRmb=" + ((ord_backRmb1 - oac_backRmb_Y1) - oac_backRmb_N1).ToString() +
-                " ,oac_HKFRmb=" + ((ord_HKRmb1 - oac_HKFRmb_Y1) - oac_HKFRmb_N1).ToString() +
+                " oac_oweRmb =" + (((decimal)ord_oweRmb1 - (decimal)oac_oweRmb_Y1) - (decimal)oac_oweRmb_N1).ToString() +
+                " ,oac_HKsxfFRmb=" + (((decimal)ord_HKsxfRmb1 - (decimal)oac_HKsxfFRmb_Y1) - (decimal)oac_HKsxfFRmb_N1).ToString() +
+                " ,oac_rebateRmb=" + (((decimal)ord_rebateRmb1 - (decimal)oac_rebateRmb_Y1) - (decimal)oac_rebateRmb_N1).ToString() +
+                " ,oac_backRmb=" + (((decimal)ord_backRmb1 - (decimal)oac_backRmb_Y1) - (decimal)oac_backRmb_N1).ToString() +
+                " ,oac_HKFRmb=" + (((decimal)ord_HKRmb1 - (decimal)oac_HKFRmb_Y1) - (decimal)oac_HKFRmb_N1).ToString() +
                 " where (oac_ordId =" + ord_id.ToString() + " )";
             Torlavan.DB.ExecuteNonQuery_ole(sql);
 
