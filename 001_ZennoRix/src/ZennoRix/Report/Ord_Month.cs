@@ -370,6 +370,10 @@ namespace ZennoRix.Report
                     zed.Refresh();
                 }
             }
+            else
+            {
+                Set_ReLoad_Data();
+            }
         }
         private void Set_ZedSort_Click(object sender, EventArgs e)
         {
