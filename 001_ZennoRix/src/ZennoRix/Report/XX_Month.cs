@@ -637,14 +637,15 @@ namespace ZennoRix.Report
             if (Show_OldMonth.Checked)
             {
                 // A single curve means the previous year is not on the chart yet, so it is loaded
-                // and the chart is redrawn. Clearing the box does not redraw, so the old curve
-                // stays until the next Set_DrawGrath call.
+                // and the chart is redrawn. Clearing the box redraws the chart without the old
+                // curve.
                 if (zed.GraphPane.CurveList.Count == 1)
                 {
                     Set_Load_HistoryData();
                     Set_DrawGrath();
                 }
             }
+            else Set_DrawGrath();
         }
 
         private void Set_ZedSort_Click(object sender, EventArgs e)
