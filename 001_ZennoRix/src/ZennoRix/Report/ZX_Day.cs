@@ -884,8 +884,8 @@ namespace ZennoRix.Report
 		}
 
 		/// <summary>
-		/// Only the checked state is handled. The curve-count test skips reloading when a
-		/// comparison curve is already drawn.
+		/// Unchecking redraws without the comparison curve. The curve-count test skips reloading
+		/// when a comparison curve is already drawn.
 		/// </summary>
 		private void Show_OldMonth_Click(object sender, EventArgs e)
 		{
@@ -896,6 +896,10 @@ namespace ZennoRix.Report
 					Set_Load_HistoryData();										//加载比较月数据
 					Set_DrawGrath();											//重画线条
 				}
+			}
+			else
+			{
+				Set_DrawGrath();
 			}
 		}
 
