@@ -44,9 +44,9 @@ namespace ZennoRix
             {
                 Index ws = new Index();
                 string ss = ws.GetVersion();
-                int newVer = Convert.ToInt32(ss.Replace(".", ""));
+                Version newVer = new Version(ss.Trim());
                 ss = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
-                int v = Convert.ToInt32(ss.Replace(".", ""));
+                Version v = new Version(ss);
 
                 if (newVer > v)//小于新版本
                 {
