@@ -391,8 +391,8 @@ namespace ZennoRix.XiaXian
                 {
                     Grid.Rows[e.RowIndex].DefaultCellStyle.BackColor = CONST.ColorRowChange;
                     // Totals are kept by adding on tick and subtracting on untick, starting from
-                    // the "0" set in the designer. Reloading the grid does not reset them, so they
-                    // rely on every change passing through this handler exactly once.
+                    // the "0" set in the designer. Reloading the grid resets them to "0"; otherwise
+                    // they rely on every change passing through this handler exactly once.
                     fd_ord.Text = (Convert.ToInt32(fd_ord.Text) + 1).ToString();
                     fd_num.Text = (Convert.ToInt32(fd_num.Text) + Convert.ToInt32(Grid.Rows[e.RowIndex].Cells["ord_numsum"].Value)).ToString();
                     // Weight is shown in tonnes: each row's weight is divided by 1000 and rounded
@@ -465,12 +465,17 @@ namespace ZennoRix.XiaXian
             // on screen.
             if (MessageBox.Show("更改显示内容？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
+                fd_ord.Text = "0";
+                fd_num.Text = "0";
+                fd_wt.Text = "0";
+                fd_vol.Text = "0";
+                fd_chunRmb.Text = "0";
                 if (checkBox_all.Checked == true)
                 {
                     CALMENO.XiaXian b = new CALMENO.XiaXian();
                     dt = b.Get_SelectGoodsAll(CONST.User_ComId);
-                    // Rebinding replaces every row. Ticks and row colours are lost, but the
-                    // running totals are not touched.
+                    // Rebinding replaces every row. Ticks and row colours are lost, and the
+                    // running totals were reset to "0" above.
                     Grid.DataSource = dt;
                     Torlavan.Veri.alert("更新加载完毕", 1);
                 }
