@@ -286,8 +286,8 @@ namespace ZennoRix.XiaXian
                     DataRow aDataRow = aDataTable.Rows[0];
                     // The expected collection is arrive fares plus only those handling fees whose
                     // ord_HKsxffkf is 3. Example: arrive 400 plus fee 12.5 gives 412.5.
-                    LoadArriveSubRmb.Text = Math.Round((Convert.ToDouble(aDataRow["ord_arriveRmb"]) + Convert.ToDouble(aDataRow["ord_HKsxfRmb"])), 2).ToString();
-                    LoadHkSumRmb.Text = Math.Round(Convert.ToDouble(aDataRow["ord_HKRmb"]), 2).ToString();
+                    LoadArriveSubRmb.Text = Math.Round((NumOrZero(aDataRow["ord_arriveRmb"]) + NumOrZero(aDataRow["ord_HKsxfRmb"])), 2).ToString();
+                    LoadHkSumRmb.Text = Math.Round(NumOrZero(aDataRow["ord_HKRmb"]), 2).ToString();
 
                     // Before any carrier fare is typed, the whole collection is shown as the
                     // refund balance, matching what the grid handler computes when the fare sum is
@@ -303,6 +303,14 @@ namespace ZennoRix.XiaXian
         private static string QuoteSql(string value)
         {
             return value.Replace("'", "''");
+        }
+
+        /// <summary>
+        /// Converts to double, treating a database null as 0.
+        /// </summary>
+        private static double NumOrZero(object value)
+        {
+            return Convert.IsDBNull(value) ? 0 : Convert.ToDouble(value);
         }
 
         /// <summary>
@@ -392,8 +400,8 @@ namespace ZennoRix.XiaXian
         private void LoadCysHkFirstRmb_KeyUp(object sender, KeyEventArgs e)
         {
             // Paid-now collection is subtracted from the total collected goods payment to show the
-            // unpaid part. Example: 1000 total, 600 paid gives 400. Runs on every key release, so
-            // a half-typed or empty value throws.
+            // unpaid part. Example: 1000 total, 600 paid gives 400. Runs on every key release;
+            // the box is a TextBoxNum, which turns empty text into 0 and refuses a non-number.
             this.LoadCysHkLastRmb.Text = (Convert.ToDouble(this.LoadHkSumRmb.Text) - Convert.ToDouble(this.LoadCysHkFirstRmb.Text)).ToString();
         }
 
