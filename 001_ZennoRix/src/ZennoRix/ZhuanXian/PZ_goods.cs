@@ -160,6 +160,7 @@ namespace ZennoRix.ZhuanXian
             ord_id.Name = "收货单位";
             ord_id.DataPropertyName = "cli_companyD";
             ord_id.ReadOnly = true;
+            ord_id.SortMode = DataGridViewColumnSortMode.NotSortable;
             Grid.Columns.Add(ord_id);
 
             ord_id = new DataGridViewTextBoxColumn();
