@@ -164,11 +164,16 @@ namespace ZennoRix.Tests
         [Fact]
         public void LoadByRouteForACompanyWithRoutes()
         {
-            DB.ExecuteNonQuery_ole("insert into dirinfo (dir_name, dir_comid, dir_Link_comId) values ('河南线', 1, 2)");
-            DB.ExecuteNonQuery_ole("insert into dirinfo_city (dct_dirId, dct_cityId, dct_comId) select 1, city_id, 1 from city where city_name = '郑州'");
+            // Six routes to six linked companies all take 郑州, so its orders show on six tabs.
+            for (int link = 2; link <= 7; link++)
+            {
+                DB.ExecuteNonQuery_ole("insert into dirinfo (dir_name, dir_comid, dir_Link_comId) values (?, 1, ?)", link == 2 ? "河南线" : "线" + link, link);
+                DB.ExecuteNonQuery_ole("insert into dirinfo_city (dct_dirId, dct_cityId, dct_comId) select ?, city_id, 1 from city where city_name = '郑州'", link - 1);
+            }
             CONST.Com_DirNum = 1;
             Form pz = Screen("货物配载ToolStripMenuItem_Click");
             Assert.IsType<ZhuanXian.PZ_goods_dirs>(pz);
+            Assert.Equal(6, Ui.Get<TabControl>(pz, "tabs").TabPages.Count);
             Assert.Equal("河南线", Ui.Get<TabControl>(pz, "tabs").TabPages[0].Text);
             Assert.Equal(2, Ui.Get<ComboBox>(pz, "select_com").SelectedValue);
             Assert.Equal(3, Grid(pz).Rows.Count);

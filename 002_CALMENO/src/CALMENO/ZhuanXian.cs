@@ -73,7 +73,7 @@ namespace CALMENO
             System.Data.DataTable dt = Torlavan.DB.ExecuteDataTable_ole(sql);
 
             System.Data.DataSet ds = new System.Data.DataSet();
-            System.Data.DataTable[] dt_t = new System.Data.DataTable[5]; //每次最多配5个方向
+            System.Data.DataTable[] dt_t = new System.Data.DataTable[dt.Rows.Count]; //每个方向一个表
             int dt_t_i = 0;
             int dt_count = dt.Rows.Count;
             int i_count = 0;
@@ -135,7 +135,7 @@ namespace CALMENO
             System.Data.DataTable dt = Torlavan.DB.ExecuteDataTable_ole(sql);
 
             System.Data.DataSet ds = new System.Data.DataSet();
-            System.Data.DataTable[] dt_t = new System.Data.DataTable[5]; //每次最多配5个方向
+            System.Data.DataTable[] dt_t = new System.Data.DataTable[dt.Rows.Count]; //每个接车站点一个表
             int dt_t_i = 0;
             int dt_count = dt.Rows.Count;
             int i_count = 0;
