@@ -93,11 +93,15 @@ namespace Torlavan
                 Uri ur = new Uri(url);
                 WebRequest webre = WebRequest.Create(url);
                 webre.Timeout = 60000;
-                WebResponse wr = webre.GetResponse();
-                Stream strem = wr.GetResponseStream();
-                Encoding ec = Encoding.GetEncoding("GB2312");
-                StreamReader ss = new StreamReader(strem, ec);
-                contenthtml = ss.ReadToEnd();
+                using (WebResponse wr = webre.GetResponse())
+                using (Stream strem = wr.GetResponseStream())
+                {
+                    Encoding ec = Encoding.GetEncoding("GB2312");
+                    using (StreamReader ss = new StreamReader(strem, ec))
+                    {
+                        contenthtml = ss.ReadToEnd();
+                    }
+                }
             }
             catch
             {
