@@ -578,8 +578,8 @@ namespace ZennoRix.Report
             if (this.Show_OldMonth.Checked)
             {
                 // Loads the previous month only when the chart holds just the current curve, so
-                // repeated clicks do not stack duplicate curves. Clearing the box adds nothing,
-                // and the old curve stays until the next reload.
+                // repeated clicks do not stack duplicate curves. Clearing the box reloads the
+                // chart without the old curve.
                 if (this.zed.GraphPane.CurveList.Count == 1)
                 {
                     //获取数据
@@ -587,6 +587,10 @@ namespace ZennoRix.Report
                     //数据加载
                     this.Set_ReLoad_Data();
                 }
+            }
+            else
+            {
+                this.Set_ReLoad_Data();
             }
         }
 

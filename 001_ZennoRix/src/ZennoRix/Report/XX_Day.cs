@@ -343,13 +343,17 @@ namespace ZennoRix.Report
             if (Show_OldMonth.Checked == true)
             {
                 // A second curve is already on the chart, so the overlay is drawn already and
-                // nothing needs reloading. Unticking the box does not redraw the chart, so the
-                // overlay stays until the next draw.
+                // nothing needs reloading. Unticking the box redraws the chart without the
+                // overlay.
                 if (zed.GraphPane.CurveList.Count == 1)
                 {
                     Set_Load_HistoryData();
                     Set_DrawGrath();
                 }
+            }
+            else
+            {
+                Set_DrawGrath();
             }
         }
         //统计图纵坐标参数选择

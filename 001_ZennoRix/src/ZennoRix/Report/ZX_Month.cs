@@ -389,6 +389,10 @@ namespace ZennoRix.Report
                     Set_DrawGrath();
                 }
             }
+            else
+            {
+                Set_DrawGrath();
+            }
         }
         private void button_select_Click(object sender, EventArgs e)
         {
