@@ -156,7 +156,7 @@ namespace ZennoRix.HuoKuan
             // The saved values are outstanding balances again, the inverse of the load query. With
             // a total of 1000, 600 already paid and 300 paid now, Oac_HKFRmb becomes 100. The fee
             // works the same way: fee minus collected minus collected now.
-            strsql = " update ord_acc set oac_HKsxfFRmb =" + (num - num2 - num3).ToString() + ",Oac_HKFRmb=" + (num4 - num6 - num7).ToString() + " where (oac_ordId =" + this.ord_id.ToString() + " )";
+            strsql = " update ord_acc set oac_HKsxfFRmb =" + ((decimal)num - (decimal)num2 - (decimal)num3).ToString() + ",Oac_HKFRmb=" + ((decimal)num4 - (decimal)num6 - (decimal)num7).ToString() + " where (oac_ordId =" + this.ord_id.ToString() + " )";
             DB.ExecuteNonQuery_ole(strsql);
 
             string note = Torlavan.Ini.left(ord_other.Text);
