@@ -81,53 +81,53 @@ namespace ZennoRix.HuoKuan
         {
             // The amounts are parsed from the boxes' text. Designer defaults of "0" cover a load
             // that found no row.
-            double num = Convert.ToDouble(this.ord_HKsxfRmb.Text);
-            double num2 = Convert.ToDouble(this.oac_HKsxf_yishou_Rmb.Text);
-            double num3 = Convert.ToDouble(this.oac_HKsxf_shouqu_Rmb.Text);
+            double sxfRmb = Convert.ToDouble(this.ord_HKsxfRmb.Text);
+            double sxfYishouRmb = Convert.ToDouble(this.oac_HKsxf_yishou_Rmb.Text);
+            double sxfShouquRmb = Convert.ToDouble(this.oac_HKsxf_shouqu_Rmb.Text);
             // The doubles are compared exactly. Any difference, even a rounding remainder, asks
             // the user, and choosing No aborts before anything is written.
-            if (num > num2 + num3)
+            if (sxfRmb > sxfYishouRmb + sxfShouquRmb)
             {
-                DialogResult result = MessageBox.Show("欠付手续费金额收取不足，继续吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                if (result == DialogResult.No)
+                DialogResult dr = MessageBox.Show("欠付手续费金额收取不足，继续吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                if (dr == DialogResult.No)
                 {
                     return;
                 }
             }
-            else if (num < num2 + num3)
+            else if (sxfRmb < sxfYishouRmb + sxfShouquRmb)
             {
-                DialogResult result2 = MessageBox.Show("欠付手续费金额超过了应收，继续吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                if (result2 == DialogResult.No)
+                DialogResult dr = MessageBox.Show("欠付手续费金额超过了应收，继续吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                if (dr == DialogResult.No)
                 {
                     return;
                 }
             }
-            double num4 = Convert.ToDouble(this.ord_HKRmb.Text);
-            double num5 = Convert.ToDouble(this.oac_HK_yishou_Rmb.Text);
-            double num6 = Convert.ToDouble(this.oac_HK_yifang_Rmb.Text);
-            double num7 = Convert.ToDouble(this.oac_HK_benci_Rmb.Text);
+            double hkRmb = Convert.ToDouble(this.ord_HKRmb.Text);
+            double hkYishouRmb = Convert.ToDouble(this.oac_HK_yishou_Rmb.Text);
+            double hkYifangRmb = Convert.ToDouble(this.oac_HK_yifang_Rmb.Text);
+            double hkBenciRmb = Convert.ToDouble(this.oac_HK_benci_Rmb.Text);
 
             // Nothing collected and partly collected give different prompts. A collection above
             // the total passes this check silently.
-            if (num5 == 0.0)
+            if (hkYishouRmb == 0.0)
             {
-                DialogResult result3 = MessageBox.Show("该货款还没有收回，继续吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                if (result3 == DialogResult.No)
+                DialogResult dr = MessageBox.Show("该货款还没有收回，继续吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                if (dr == DialogResult.No)
                 {
                     return;
                 }
             }
-            else if (num4 > num5)
+            else if (hkRmb > hkYishouRmb)
             {
-                DialogResult result4 = MessageBox.Show("该货款还没有完全收回，继续吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                if (result4 == DialogResult.No)
+                DialogResult dr = MessageBox.Show("该货款还没有完全收回，继续吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                if (dr == DialogResult.No)
                 {
                     return;
                 }
             }
             // Every path ends in a Yes/No prompt, so saving always needs one confirmation even
             // when payouts match the total exactly.
-            if ((num4 < (num6 + num7)))
+            if ((hkRmb < (hkYifangRmb + hkBenciRmb)))
             {
                 DialogResult dr = MessageBox.Show("放款总额超过了货款金额，继续保存吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dr == DialogResult.No)
@@ -135,7 +135,7 @@ namespace ZennoRix.HuoKuan
                     return;
                 }
             }
-            else if ((num4 > (num6 + num7)))
+            else if ((hkRmb > (hkYifangRmb + hkBenciRmb)))
             {
                 DialogResult dr = MessageBox.Show("放款总额不足货款金额，继续保存吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dr == DialogResult.No)
@@ -156,7 +156,7 @@ namespace ZennoRix.HuoKuan
             // The saved values are outstanding balances again, the inverse of the load query. With
             // a total of 1000, 600 already paid and 300 paid now, Oac_HKFRmb becomes 100. The fee
             // works the same way: fee minus collected minus collected now.
-            strsql = " update ord_acc set oac_HKsxfFRmb =" + ((decimal)num - (decimal)num2 - (decimal)num3).ToString() + ",Oac_HKFRmb=" + ((decimal)num4 - (decimal)num6 - (decimal)num7).ToString() + " where (oac_ordId =" + this.ord_id.ToString() + " )";
+            strsql = " update ord_acc set oac_HKsxfFRmb =" + ((decimal)sxfRmb - (decimal)sxfYishouRmb - (decimal)sxfShouquRmb).ToString() + ",Oac_HKFRmb=" + ((decimal)hkRmb - (decimal)hkYifangRmb - (decimal)hkBenciRmb).ToString() + " where (oac_ordId =" + this.ord_id.ToString() + " )";
             DB.ExecuteNonQuery_ole(strsql);
 
             string note = Torlavan.Ini.left(ord_other.Text);
@@ -173,7 +173,7 @@ namespace ZennoRix.HuoKuan
             // values.
             new CALMENO.ord_acc(this.ord_id).Set_WFWS_Sum();
             // Log type 105 records this payout and the fee collected now, not the running totals.
-            Log.Write_log(105, ord_sn.Text, CONST.User_Id, "执行放款金额:" + num7.ToString() + " 收取手续费:" + num3.ToString() );
+            Log.Write_log(105, ord_sn.Text, CONST.User_Id, "执行放款金额:" + hkBenciRmb.ToString() + " 收取手续费:" + sxfShouquRmb.ToString() );
             Veri.alert("保存成功 ！", 0);
             // Yes tells the caller a save happened. The close button returns Cancel.
             this.DialogResult = DialogResult.Yes;
