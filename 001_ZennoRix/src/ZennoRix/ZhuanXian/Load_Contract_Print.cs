@@ -27,29 +27,29 @@ namespace ZennoRix.ZhuanXian
             CALMENO.ZhuanXian info = new CALMENO.ZhuanXian();
             DataTable table = info.Get_Load_Info(this.load_sn);
             DataRow row = table.Rows[0];
-            string str = row["CarNum"].ToString();
-            string str2 = row["DriName"].ToString();
-            string str3 = row["DriTel"].ToString();
-            string str4 = row["Com_MainName"].ToString();
-            string str5 = row["Com_Name"].ToString();
-            string str6 = row["Com_Tel"].ToString();
-            string str7 = row["load_Dirs"].ToString();
-            string str8 = row["load_sendTime"].ToString();
-            string str9 = row["load_limit_time"].ToString();
-            string str10 = Ini.FNum(row["load_yunRmb"]);
-            string str11 = Ini.FNum(row["load_zisongtfRmb"]);
-            string str12 = Ini.FNum(row["load_daofuRmb"]);
-            string str13 = Ini.FNum(row["load_yufuRmb"]);
-            string str14 = Ini.FNum(row["load_hdfufRmb"]);
-            string str15 = Ini.FNum(row["load_daizhuanmddRmb"]);
-            string str16 = row["load_other"].ToString();
-            string str17 = row["load_num"].ToString();
-            string str18 = row["load_wt"].ToString();
-            string str19 = "    一、 甲方委托乙方运送货物共计 " + str17 + " 件（详见\"装车清单\"），约 " + str18 + " 吨，由 " + str5 + " 运至 " + str7 + "， 装车单号：" + this.load_sn + "，于 " + Convert.ToDateTime(str8).ToLongDateString() + " 发车，预计 " + str9 + " 小时到达并卸货。";
-            string str20 = "    五、 双方商定的全程运费为￥" + str10 + "元（具体付款方式请查看\"装车清单\"）， 预付￥" + str13 + "元，自送提付￥" + str11 + "元，到付共￥" + str12 + "元，回单付￥" + str14 + "元，凭合同及装车清单进行结算。";
-            string str21 = "    六、备注事项： " + str16;
+            string carNum = row["CarNum"].ToString();
+            string driName = row["DriName"].ToString();
+            string driTel = row["DriTel"].ToString();
+            string comMainName = row["Com_MainName"].ToString();
+            string comName = row["Com_Name"].ToString();
+            string comTel = row["Com_Tel"].ToString();
+            string loadDirs = row["load_Dirs"].ToString();
+            string sendTime = row["load_sendTime"].ToString();
+            string limitTime = row["load_limit_time"].ToString();
+            string yunRmb = Ini.FNum(row["load_yunRmb"]);
+            string zisongtfRmb = Ini.FNum(row["load_zisongtfRmb"]);
+            string daofuRmb = Ini.FNum(row["load_daofuRmb"]);
+            string yufuRmb = Ini.FNum(row["load_yufuRmb"]);
+            string hdfufRmb = Ini.FNum(row["load_hdfufRmb"]);
+            string daizhuanmddRmb = Ini.FNum(row["load_daizhuanmddRmb"]);
+            string loadOther = row["load_other"].ToString();
+            string num = row["load_num"].ToString();
+            string wt = row["load_wt"].ToString();
+            string line1 = "    一、 甲方委托乙方运送货物共计 " + num + " 件（详见\"装车清单\"），约 " + wt + " 吨，由 " + comName + " 运至 " + loadDirs + "， 装车单号：" + this.load_sn + "，于 " + Convert.ToDateTime(sendTime).ToLongDateString() + " 发车，预计 " + limitTime + " 小时到达并卸货。";
+            string line5 = "    五、 双方商定的全程运费为￥" + yunRmb + "元（具体付款方式请查看\"装车清单\"）， 预付￥" + yufuRmb + "元，自送提付￥" + zisongtfRmb + "元，到付共￥" + daofuRmb + "元，回单付￥" + hdfufRmb + "元，凭合同及装车清单进行结算。";
+            string line6 = "    六、备注事项： " + loadOther;
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { 
-                new ReportParameter("Com_MainName", str4), new ReportParameter("Com_Tel", str6), new ReportParameter("DriName", str2), new ReportParameter("DriTel", str3), new ReportParameter("CarNum", str), new ReportParameter("line_1", str19), new ReportParameter("line_5", str20), new ReportParameter("line_6", str21)
+                new ReportParameter("Com_MainName", comMainName), new ReportParameter("Com_Tel", comTel), new ReportParameter("DriName", driName), new ReportParameter("DriTel", driTel), new ReportParameter("CarNum", carNum), new ReportParameter("line_1", line1), new ReportParameter("line_5", line5), new ReportParameter("line_6", line6)
              });
             this.reportViewer1.RefreshReport();
         }

@@ -78,28 +78,28 @@ namespace ZennoRix.ZhuanXian
             this.reportViewer1.LocalReport.DataSources.Add(source);
             // Rows[0] throws when no load matches the serial, so the form expects an existing
             // load.
-            DataRow linkTable = xian.Get_Load_Info(this.load_sn).Rows[0];
-            string str = linkTable["CarNum"].ToString();
-            string str2 = linkTable["DriName"].ToString();
-            string str3 = linkTable["DriTel"].ToString();
-            string str4 = linkTable["Com_Name"].ToString();
-            string str5 = linkTable["Com_MainName"].ToString();
-            string str6 = linkTable["load_Dirs"].ToString();
-            string str7 = linkTable["load_sendTime"].ToString();
-            string str8 = linkTable["load_limit_time"].ToString();
+            DataRow loadRow = xian.Get_Load_Info(this.load_sn).Rows[0];
+            string carNum = loadRow["CarNum"].ToString();
+            string driName = loadRow["DriName"].ToString();
+            string driTel = loadRow["DriTel"].ToString();
+            string comName = loadRow["Com_Name"].ToString();
+            string comMainName = loadRow["Com_MainName"].ToString();
+            string loadDirs = loadRow["load_Dirs"].ToString();
+            string sendTime = loadRow["load_sendTime"].ToString();
+            string limitTime = loadRow["load_limit_time"].ToString();
             // Money fields go through FNum for display formatting; the other fields print as raw
             // ToString text, so a DBNull prints empty.
-            string str9 = Torlavan.Ini.FNum(linkTable["load_yunRmb"]);
-            string str10 = Torlavan.Ini.FNum(linkTable["load_zisongtfRmb"]);
-            string str11 = Torlavan.Ini.FNum(linkTable["load_daofuRmb"]);
-            string str12 = Torlavan.Ini.FNum(linkTable["load_yufuRmb"]);
-            string str13 = Torlavan.Ini.FNum(linkTable["load_hdfufRmb"]);
-            string str14 = linkTable["Com_NameHD"].ToString();
-            string str15 = Torlavan.Ini.FNum(linkTable["load_daizhuanmddRmb"]);
-            string str16 = linkTable["load_other"].ToString();
+            string yunRmb = Torlavan.Ini.FNum(loadRow["load_yunRmb"]);
+            string zisongtfRmb = Torlavan.Ini.FNum(loadRow["load_zisongtfRmb"]);
+            string daofuRmb = Torlavan.Ini.FNum(loadRow["load_daofuRmb"]);
+            string yufuRmb = Torlavan.Ini.FNum(loadRow["load_yufuRmb"]);
+            string hdfufRmb = Torlavan.Ini.FNum(loadRow["load_hdfufRmb"]);
+            string comNameHD = loadRow["Com_NameHD"].ToString();
+            string daizhuanmddRmb = Torlavan.Ini.FNum(loadRow["load_daizhuanmddRmb"]);
+            string loadOther = loadRow["load_other"].ToString();
             // Every parameter name must exist in the report definition or SetParameters throws;
             // the labels are baked into the values, so the report only shows them.
-            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { new ReportParameter("User_Name", "起运站经办人：" + CONST.User_Name), new ReportParameter("Com_MainName", str5), new ReportParameter("load_sn", "装车单号：" + this.load_sn), new ReportParameter("CarNum", "车牌号码： " + str), new ReportParameter("DriName", "司机姓名： " + str2), new ReportParameter("DriTel", "联系电话：" + str3), new ReportParameter("Com_Name", "起    站：" + str4), new ReportParameter("load_Dirs", "运输方向：" + str6), new ReportParameter("load_sendTime", "发车时间：" + str7), new ReportParameter("load_limit_time", "运输时限：" + str8), new ReportParameter("load_yunRmb", "车辆运费：" + str9), new ReportParameter("load_zisongtfRmb", "自送提付：" + str10), new ReportParameter("load_daofuRmb", "到付：" + str11), new ReportParameter("load_yufuRmb", "预付：" + str12), new ReportParameter("load_hdfufRmb", "回单付：" + str13), new ReportParameter("Com_NameHD", "司机直送的货款及回单交：" + str14), new ReportParameter("load_daizhuanmddRmb", "司机代转目的地费用：" + str15), new ReportParameter("load_other", "备注：" + str16), new ReportParameter("SyS_PrintBottom", CONST.SyS_PrintBottom) });
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { new ReportParameter("User_Name", "起运站经办人：" + CONST.User_Name), new ReportParameter("Com_MainName", comMainName), new ReportParameter("load_sn", "装车单号：" + this.load_sn), new ReportParameter("CarNum", "车牌号码： " + carNum), new ReportParameter("DriName", "司机姓名： " + driName), new ReportParameter("DriTel", "联系电话：" + driTel), new ReportParameter("Com_Name", "起    站：" + comName), new ReportParameter("load_Dirs", "运输方向：" + loadDirs), new ReportParameter("load_sendTime", "发车时间：" + sendTime), new ReportParameter("load_limit_time", "运输时限：" + limitTime), new ReportParameter("load_yunRmb", "车辆运费：" + yunRmb), new ReportParameter("load_zisongtfRmb", "自送提付：" + zisongtfRmb), new ReportParameter("load_daofuRmb", "到付：" + daofuRmb), new ReportParameter("load_yufuRmb", "预付：" + yufuRmb), new ReportParameter("load_hdfufRmb", "回单付：" + hdfufRmb), new ReportParameter("Com_NameHD", "司机直送的货款及回单交：" + comNameHD), new ReportParameter("load_daizhuanmddRmb", "司机代转目的地费用：" + daizhuanmddRmb), new ReportParameter("load_other", "备注：" + loadOther), new ReportParameter("SyS_PrintBottom", CONST.SyS_PrintBottom) });
             // The report renders only after data sources and parameters are both in place.
             this.reportViewer1.RefreshReport();
         }
