@@ -148,25 +148,25 @@ namespace ZennoRix.ZhuanXian
 
         private void button_Export_Click(object sender, EventArgs e)
         {
-            string str = this.A_date.Value.ToShortDateString();
-            string str2 = this.B_date.Value.ToShortDateString();
-            string text = this.Select_Name.SelectedValue.ToString();
-            string str4 = Ini.left(this.Select_Value.Text);
-            string str5 = "";
-            if (!str4.Equals(""))
+            string adate = this.A_date.Value.ToShortDateString();
+            string bdate = this.B_date.Value.ToShortDateString();
+            string Str_SearchName = this.Select_Name.SelectedValue.ToString();
+            string Str_SearchValue = Ini.left(this.Select_Value.Text);
+            string Str_iWhere = "";
+            if (!Str_SearchValue.Equals(""))
             {
-                str5 = " And (" + text + " like '%" + str4.Replace("'", "''") + "%') ";
+                Str_iWhere = " And (" + Str_SearchName + " like '%" + Str_SearchValue.Replace("'", "''") + "%') ";
             }
             SaveFileDialog dialog = new SaveFileDialog {
                 Filter = "Excel文件(*.xls)|*.xls",
-                FileName = ("专线装车单_" + str + "_" + str2).Replace('/', '-'),
+                FileName = ("专线装车单_" + adate + "_" + bdate).Replace('/', '-'),
                 RestoreDirectory = true
             };
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 try
                 {
-                    DataTable table = new CALMENO.ZhuanXian().Export_load_list(CONST.User_ComId, str, str2, str5);
+                    DataTable table = new CALMENO.ZhuanXian().Export_load_list(CONST.User_ComId, adate, bdate, Str_iWhere);
                     if (IO2.Get_DataTable_Write_Xls(table, dialog.FileName))
                     {
                         Veri.alert("保存完毕！", 1);
@@ -181,17 +181,17 @@ namespace ZennoRix.ZhuanXian
 
         private void button_select_Click(object sender, EventArgs e)
         {
-            string str = this.A_date.Value.ToShortDateString();
-            string str2 = this.B_date.Value.ToShortDateString();
-            string text = this.Select_Name.SelectedValue.ToString();
-            string str4 = Ini.left(this.Select_Value.Text);
-            string str5 = "";
-            if (!str4.Equals(""))
+            string adate = this.A_date.Value.ToShortDateString();
+            string bdate = this.B_date.Value.ToShortDateString();
+            string Str_SearchName = this.Select_Name.SelectedValue.ToString();
+            string Str_SearchValue = Ini.left(this.Select_Value.Text);
+            string Str_iWhere = "";
+            if (!Str_SearchValue.Equals(""))
             {
-                str5 = " And (" + text + " like '%" + str4.Replace("'", "''") + "%') ";
+                Str_iWhere = " And (" + Str_SearchName + " like '%" + Str_SearchValue.Replace("'", "''") + "%') ";
             }
             CALMENO.ZhuanXian xian = new CALMENO.ZhuanXian();
-            DataTable list = xian.Get_load_list(CONST.User_ComId, str, str2, str5);
+            DataTable list = xian.Get_load_list(CONST.User_ComId, adate, bdate, Str_iWhere);
             this.Grid.DataSource = list;
             if (list.Rows.Count < 1)
             {
@@ -232,17 +232,17 @@ namespace ZennoRix.ZhuanXian
         private void Loads_List_Load(object sender, EventArgs e)
         {
             int width = Screen.PrimaryScreen.Bounds.Width;
-            int num2 = 0;
+            int LeftsH = 0;
             this.group_select.Width = width - 10;
-            num2 += this.group_select.Height;
-            num2 += 10;
-            this.Grid.Location = new Point(2, num2);
-            this.Grid.Height = (base.Height - num2) - 40;
+            LeftsH += this.group_select.Height;
+            LeftsH += 10;
+            this.Grid.Location = new Point(2, LeftsH);
+            this.Grid.Height = (base.Height - LeftsH) - 40;
             this.Grid.Width = width - 10;
-            string str = this.A_date.Value.ToShortDateString();
-            string str2 = this.B_date.Value.ToShortDateString();
+            string adate = this.A_date.Value.ToShortDateString();
+            string bdate = this.B_date.Value.ToShortDateString();
             CALMENO.ZhuanXian xian = new CALMENO.ZhuanXian();
-            DataTable list = xian.Get_load_list(CONST.User_ComId, str, str2, "");
+            DataTable list = xian.Get_load_list(CONST.User_ComId, adate, bdate, "");
             this.Grid.DataSource = list;
             this.Select_Name.DataSource = CONST.Load_SelectDT;
             this.Select_Name.DisplayMember = "text";
