@@ -137,17 +137,17 @@ namespace ZennoRix.HuoKuan
 
         private void button_Select_Click(object sender, EventArgs e)
         {
-            string str = this.dateObj_A.Value.ToShortDateString();
-            string str2 = this.dateObj_B.Value.ToShortDateString();
-            string str3 = this.Select_Name.SelectedValue.ToString();
-            string str4 = Ini.left(this.Select_Value.Text);
+            string adate = this.dateObj_A.Value.ToShortDateString();
+            string bdate = this.dateObj_B.Value.ToShortDateString();
+            string Str_SearchName = this.Select_Name.SelectedValue.ToString();
+            string Str_SearchValue = Ini.left(this.Select_Value.Text);
             string where = "";
-            if (!str4.Equals(""))
+            if (!Str_SearchValue.Equals(""))
             {
-                where = " And (" + str3 + " like '%" + str4.Replace("'", "''") + "%') ";
+                where = " And (" + Str_SearchName + " like '%" + Str_SearchValue.Replace("'", "''") + "%') ";
             }
             HuoKuan _huoKuan = new HuoKuan();
-            DataTable table = _huoKuan.Get_HK_List(CONST.User_ComId, str, str2, where);
+            DataTable table = _huoKuan.Get_HK_List(CONST.User_ComId, adate, bdate, where);
             this.Grid.DataSource = table;
             if (table.Rows.Count < 1)
             {
@@ -157,25 +157,25 @@ namespace ZennoRix.HuoKuan
 
         private void button_Export_Click(object sender, EventArgs e)
         {
-            string str = this.dateObj_A.Value.ToShortDateString();
-            string str2 = this.dateObj_B.Value.ToShortDateString();
-            string str3 = this.Select_Name.SelectedValue.ToString();
-            string str4 = Ini.left(this.Select_Value.Text);
+            string adate = this.dateObj_A.Value.ToShortDateString();
+            string bdate = this.dateObj_B.Value.ToShortDateString();
+            string Str_SearchName = this.Select_Name.SelectedValue.ToString();
+            string Str_SearchValue = Ini.left(this.Select_Value.Text);
             string where = "";
-            if (!str4.Equals(""))
+            if (!Str_SearchValue.Equals(""))
             {
-                where = " And (" + str3 + " like '%" + str4.Replace("'", "''") + "%') ";
+                where = " And (" + Str_SearchName + " like '%" + Str_SearchValue.Replace("'", "''") + "%') ";
             }
             SaveFileDialog dialog = new SaveFileDialog();
             dialog.Filter = "Excel文件(*.xls)|*.xls";
-            dialog.FileName = ("代收货款_" + str + "_" + str2).Replace('/', '-');
+            dialog.FileName = ("代收货款_" + adate + "_" + bdate).Replace('/', '-');
             dialog.RestoreDirectory = true;
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 try
                 {
                     HuoKuan _huoKuan = new HuoKuan();
-                    DataTable table = _huoKuan.Export_HK_List(CONST.User_ComId, str, str2, where);
+                    DataTable table = _huoKuan.Export_HK_List(CONST.User_ComId, adate, bdate, where);
                     if (IO2.Get_DataTable_Write_Xls(table, dialog.FileName))
                     {
                         Veri.alert("保存完毕！", 1);

@@ -73,18 +73,18 @@ namespace ZennoRix.XiaXian
             this.reportViewer1.LocalReport.DataSources.Clear();
             this.reportViewer1.LocalReport.DataSources.Add(source);
             // Rows[0] throws if the serial has no shipment record, such as one already cancelled.
-            DataRow linkTable = xian.Get_LoadXx_Info(this.LoadSn).Rows[0];
-            string str = linkTable["LoadCyName"].ToString();
-            string str2 = linkTable["LoadIdate"].ToString();
-            string str3 = linkTable["LoadCyTel"].ToString();
-            string str4 = linkTable["LoadCyLinkMen"].ToString();
+            DataRow loadRow = xian.Get_LoadXx_Info(this.LoadSn).Rows[0];
+            string loadCyName = loadRow["LoadCyName"].ToString();
+            string loadIdate = loadRow["LoadIdate"].ToString();
+            string loadCyTel = loadRow["LoadCyTel"].ToString();
+            string loadCyLinkMen = loadRow["LoadCyLinkMen"].ToString();
             // The operator printed is the logged-in user, not whoever registered the shipment.
-            string str5 = CONST.User_Name;
-            string str6 = linkTable["Com_Name"].ToString();
-            string str7 = linkTable["Com_MainName"].ToString();
+            string userName = CONST.User_Name;
+            string comName = loadRow["Com_Name"].ToString();
+            string comMainName = loadRow["Com_MainName"].ToString();
             // Parameter names must match those declared in the report; the text labels are
             // prepended here.
-            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { new ReportParameter("SyS_PrintBottom", CONST.SyS_PrintBottom), new ReportParameter("LoadSn", "装车单号：" + this.LoadSn), new ReportParameter("Com_MainName", str7), new ReportParameter("LoadCyName", "承 运 商：" + str), new ReportParameter("LoadIdate", "配载时间：" + str2), new ReportParameter("LoadCyTel", "联系电话：" + str3), new ReportParameter("LoadCyLinkMen", "联 系 人：" + str4), new ReportParameter("User_Name", "操 作 人：" + str5) });
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { new ReportParameter("SyS_PrintBottom", CONST.SyS_PrintBottom), new ReportParameter("LoadSn", "装车单号：" + this.LoadSn), new ReportParameter("Com_MainName", comMainName), new ReportParameter("LoadCyName", "承 运 商：" + loadCyName), new ReportParameter("LoadIdate", "配载时间：" + loadIdate), new ReportParameter("LoadCyTel", "联系电话：" + loadCyTel), new ReportParameter("LoadCyLinkMen", "联 系 人：" + loadCyLinkMen), new ReportParameter("User_Name", "操 作 人：" + userName) });
             this.reportViewer1.RefreshReport();
         }
     }
