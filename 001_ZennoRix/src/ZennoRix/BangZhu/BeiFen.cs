@@ -102,9 +102,9 @@ namespace ZennoRix.BangZhu
                 // Stripping ':', '-' and '/' from the current time gives a file-name-safe stamp,
                 // one per second; a second backup within the same second collides and File.Copy
                 // throws.
-                string str3 = DateTime.Now.ToString().Replace(":", "");
-                str3 = str3.Replace("-", "").Replace("/", "");
-                destFileName = destFileName + @"/main" + str3 + ".mdb";
+                string timeStamp = DateTime.Now.ToString().Replace(":", "");
+                timeStamp = timeStamp.Replace("-", "").Replace("/", "");
+                destFileName = destFileName + @"/main" + timeStamp + ".mdb";
                 File.Copy(sourceFileName, destFileName);
                 // The wait thread is stopped on both success and failure before the result alert,
                 // so the alert is never covered.

@@ -127,11 +127,11 @@ namespace ZennoRix.HuiDan
         private void button_next_Click(object sender, EventArgs e)
         {
             // Name is cut to 10 characters, the same limit as the text box MaxLength.
-            string text = Ini.left(this.ord_QsName.Text, 10);
+            string qsName = Ini.left(this.ord_QsName.Text, 10);
             // The picker shows a date only, but Value still carries the current time of day, so
             // that time is stored too.
-            string str2 = this.ord_QsTime.Value.ToString();
-            if (text.Equals(""))
+            string qsTime = this.ord_QsTime.Value.ToString();
+            if (qsName.Equals(""))
             {
                 Veri.alert("请填写返单签收人姓名。", 2);
                 this.ord_QsName.Focus();
@@ -140,7 +140,7 @@ namespace ZennoRix.HuiDan
             {
                 // Quotes in the name are doubled to keep the SQL literal intact; the single update
                 // applies the same signer, date and current user to every selected order.
-                string cmdText = " update i_order set ord_QsName='" + text.Replace("'", "''") + "',ord_QsTime='" + str2 + "',ord_QsUserId=" + CONST.User_Id.ToString() + " where (ord_id in (" + this.ord_ids + "))";
+                string cmdText = " update i_order set ord_QsName='" + qsName.Replace("'", "''") + "',ord_QsTime='" + qsTime + "',ord_QsUserId=" + CONST.User_Id.ToString() + " where (ord_id in (" + this.ord_ids + "))";
                 Torlavan.DB.ExecuteNonQuery_ole(cmdText);
                 Veri.alert("保存成功", 1);
                 // Returning OK lets the caller know the update ran and refresh its list.
@@ -163,7 +163,7 @@ namespace ZennoRix.HuiDan
             // On screens up to 800 wide the form fills the screen; otherwise it is fixed at
             // 800x600.
             int width = Screen.PrimaryScreen.Bounds.Width;
-            int num2 = 0;
+            int top = 0;
             if (width <= 800)
             {
                 base.Width = width;
@@ -174,10 +174,10 @@ namespace ZennoRix.HuiDan
                 base.Width = 800;
                 base.Height = 600;
             }
-            num2 += this.label_tishi.Height;
+            top += this.label_tishi.Height;
             // Grid takes the height left after the hint label, button panel, input group and a
             // 50-pixel margin; e.g. 600 - 12 - 50 - 29 - 39 = 470.
-            this.Grid.Height = (((base.Height - num2) - 50) - this.panel1.Height) - this.groupBoxStr1.Height;
+            this.Grid.Height = (((base.Height - top) - 50) - this.panel1.Height) - this.groupBoxStr1.Height;
             this.Grid.Width = base.Width - 10;
             this.groupBoxStr1.Location = new Point(2, this.Grid.Location.Y + this.Grid.Height);
             this.groupBoxStr1.Width = base.Width - 10;

@@ -354,26 +354,26 @@ namespace ZennoRix.XiaXian
             {
                 return;
             }
-            double num1 = 0;
+            double fareSum = 0;
             for (int i = 0; i < Grid.Rows.Count; i++)
             {
                 // Untouched fare cells hold null and cleared ones may hold DBNull; both are
                 // skipped so they count as zero.
                 if (Grid.Rows[i].Cells["runx_yunRmb"].Value!=null && !Convert.IsDBNull(Grid.Rows[i].Cells["runx_yunRmb"].Value))
                 {
-                    num1 = num1 + Convert.ToDouble(Grid.Rows[i].Cells["runx_yunRmb"].Value);
+                    fareSum = fareSum + Convert.ToDouble(Grid.Rows[i].Cells["runx_yunRmb"].Value);
                 }
             }
             // Unrounded on purpose or not, this text is later written as-is through NumSql, so the
             // stored fare equals the on-screen sum.
-            LoadCysFareRmb.Text = num1.ToString();
+            LoadCysFareRmb.Text = fareSum.ToString();
 
             //计算
             double sxfRmb = Convert.ToDouble(this.LoadArriveSubRmb.Text);
             // Positive balance means the collected arrive-fare exceeds the carrier fares, so the
             // desk gets a refund; zero or negative means the desk owes the carrier. Example: 500
             // collected, 380 carrier fare gives 120 to receive; 300 collected gives 80 to pay.
-            double sll = sxfRmb - num1;
+            double sll = sxfRmb - fareSum;
             if (sll > 0)
             {
                 this.RunFareShow_Xx.Text = "应收返款";

@@ -23,10 +23,10 @@ namespace ZennoRix.ZhuanXian
         {
             if (this.Grid.SelectedRows.Count > 0)
             {
-                string str = this.Grid.SelectedRows[0].Cells["load_id"].Value.ToString();
-                string str2 = this.Grid.SelectedRows[0].Cells["装车单号"].Value.ToString();
+                string loadIdText = this.Grid.SelectedRows[0].Cells["load_id"].Value.ToString();
+                string loadSn = this.Grid.SelectedRows[0].Cells["装车单号"].Value.ToString();
                 int loadId;
-                int.TryParse(str, out loadId);
+                int.TryParse(loadIdText, out loadId);
                 if (MessageBox.Show("确定要取消配载？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     string cmdText = "";
@@ -39,7 +39,7 @@ namespace ZennoRix.ZhuanXian
                     {
                         cmdText = " delete from loads where (load_id = " + loadId + ")";
                         DB.ExecuteNonQuery_ole(cmdText);
-                        cmdText = " update i_order set ord_Print_bz=0,ord_change_bz=0,ord_load_order=999,ord_ifs=0,ord_jczId=0,ord_Load_ID='' where ord_Load_ID ='" + str2.Replace("'", "''") + "'";
+                        cmdText = " update i_order set ord_Print_bz=0,ord_change_bz=0,ord_load_order=999,ord_ifs=0,ord_jczId=0,ord_Load_ID='' where ord_Load_ID ='" + loadSn.Replace("'", "''") + "'";
                         DB.ExecuteNonQuery_ole(cmdText);
                         MessageBox.Show("删除完毕！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         this.Grid_Refresh();
