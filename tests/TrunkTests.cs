@@ -129,10 +129,12 @@ namespace ZennoRix.Tests
         public void CancelALoading()
         {
             string sn = Load(Screen("货物配载ToolStripMenuItem_Click"), 2, 1, 3);
+            DB.ExecuteNonQuery_ole("insert into Loads (load_sn, load_ComId, load_carId, load_driId) values ('ZZ-1', 2, 1, 1)");
             Form cancel = Screen("取消发车ToolStripMenuItem_Click");
+            Assert.Equal(1, Grid(cancel).Rows.Count);
             Pick(Grid(cancel), "装车单号", sn);
             Assert.Equal(new[] { "确定要取消配载？", "删除完毕！" }, Ui.Click(cancel, "buttonStr1_Click"));
-            Assert.Equal(0, DB.ExecuteScalar_ole("select count(*) from Loads"));
+            Assert.Equal("ZZ-1", DB.ExecuteScalar_ole("select load_sn from Loads"));
             Assert.Equal(3, new CALMENO.ZhuanXian().Get_PZ_goods(1).Rows.Count);
         }
 
@@ -154,7 +156,9 @@ namespace ZennoRix.Tests
             Assert.Equal(3, DB.ExecuteScalar_ole("select load_flag from Loads where load_sn = ?", sn));
             Assert.Equal(0, DB.ExecuteScalar_ole("select count(*) from JczInfo"));
             Assert.Equal(2, DB.ExecuteScalar_ole("select count(*) from i_order where ord_ifs = 3"));
+            DB.ExecuteNonQuery_ole("insert into Loads (load_sn, load_ComId, load_carId, load_driId) values ('ZZ-1', 2, 1, 1)");
             Form fc = Screen("发车确认ToolStripMenuItem_Click");
+            Assert.Equal(1, Grid(fc).Rows.Count);
             Pick(Grid(fc), "装车单号", sn);
             Ui.Click(fc, "buttonStr1_Click");
             Confirm(Ui.Open("FC_HS_check"));

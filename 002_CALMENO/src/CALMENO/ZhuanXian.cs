@@ -323,9 +323,9 @@ namespace CALMENO
         {
             string sql = " SELECT DriverInfo.DriName, CarInfo.CarNum, Loads.load_sn, DriverInfo.DriTel, Loads.load_Dirs, Loads.load_addtime, Loads.load_id "
                         + " FROM DriverInfo INNER JOIN (Loads INNER JOIN CarInfo ON Loads.load_carId = CarInfo.CarID) ON DriverInfo.DriID = Loads.load_driId "
-                        + " WHERE  (Loads.load_flag =3) "
+                        + " WHERE  (Loads.load_flag =3) AND (Loads.load_ComId = ?) "
                         + "  ORDER BY Loads.load_addtime";
-            System.Data.DataTable dt = Torlavan.DB.ExecuteDataTable_ole(sql);
+            System.Data.DataTable dt = Torlavan.DB.ExecuteDataTable_ole(sql, comid);
             return dt;
         }
 
@@ -438,9 +438,9 @@ namespace CALMENO
         {
             string sql = " SELECT DriverInfo.DriName, CarInfo.CarNum, Loads.load_sn, DriverInfo.DriTel, Loads.load_Dirs, Loads.load_addtime, Loads.load_id "
                         + " FROM DriverInfo INNER JOIN (Loads INNER JOIN CarInfo ON Loads.load_carId = CarInfo.CarID) ON DriverInfo.DriID = Loads.load_driId "
-                        + " WHERE  (Loads.load_flag =3) "
+                        + " WHERE  (Loads.load_flag =3) AND (Loads.load_ComId = ?) "
                         + "  ORDER BY Loads.load_addtime";
-            System.Data.DataTable dt = Torlavan.DB.ExecuteDataTable_ole(sql);
+            System.Data.DataTable dt = Torlavan.DB.ExecuteDataTable_ole(sql, comid);
             return dt;
         }
 
